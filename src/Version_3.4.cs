@@ -7,191 +7,32 @@ using Microsoft.Xna.Framework.Input;
 namespace Color_I
 {
 
-    public class Version_3 : Game
+    public partial class Version_3 : Game
     {
-        GraphicsDeviceManager graphics;
-        GameObject[] multienemi;
-        GameObject[] multiexplo;
-        GameObject Joueur1;
-        GameObject Joueur2;
-        GameObject Joueur3;
-        GameObject Joueur4;
-        GameObject barreG;
-        GameObject barreD;
-        GameObject barreMulti1;
-        GameObject barreMulti2;
-        GameObject barreMulti3;
-
-        GameObject Level;
-        GameObject Rang;
-        GameObject totalscore;
-        GameObject MenuFont;
-        GameObject vueLevel;
-        float OldColor;
-        float TestOldColor;
-
-        float timeenemi;
-        float score;
-        float niveauJeu;
-        float maxpoints;
-        float contactJoueur;
-
-        float NBCouleur;
-
-        float maxP1SaveSuite;
-        float maxP2SaveSuite;
-        float maxP3SaveSuite;
-        float maxP4SaveSuite;
-
-        float P1SavePlay;
-        float P1SaveTouch;
-        float P1SaveMiss;
-        float P1SaveValide;
-        float P1SaveErreur;
-        float P1SaveSuite;
 
 
-        float P2SavePlay;
-        float P2SaveTouch;
-        float P2SaveMiss;
-        float P2SaveValide;
-        float P2SaveErreur;
-        float P2SaveSuite;
-
-        float P3SavePlay;
-        float P3SaveTouch;
-        float P3SaveMiss;
-        float P3SaveValide;
-        float P3SaveErreur;
-        float P3SaveSuite;
-
-        float P4SavePlay;
-        float P4SaveTouch;
-        float P4SaveMiss;
-        float P4SaveValide;
-        float P4SaveErreur;
-        float P4SaveSuite;
-
-        float supBonus;
-
-        float Effectmini;
-
-        float NBenemi;
-        float creaEffect1;
-        float testEffect1;
-        float testEffect2;
-        float testEffect3;
-        float testEffect4;
-        float testEffect5;
-        float testEffect6;
-        float testEffect7;
-        float testEffect8;
-        float effectX1;
-        float effectY1;
-        float effectX2;
-        float effectY2;
-        float effectX3;
-        float effectY3;
-        float effectX4;
-        float effectY4;
-        float effectX5;
-        float effectY5;
-        float effectX6;
-        float effectY6;
-        float effectX7;
-        float effectY7;
-        float effectX8;
-        float effectY8;
-        float newEffect1;
-        float newEffect2;
-        float newEffect3;
-        float newEffect4;
-        float newEffect5;
-        float newEffect6;
-        float newEffect7;
-        float newEffect8;
-        Color effectColor1;
-        Color effectColor2;
-        Color effectColor3;
-        Color effectColor4;
-        Color effectColor5;
-        Color effectColor6;
-        Color effectColor7;
-        Color effectColor8;
-
-        float VibreLeft1;
-        float VibreLeft2;
-        float VibreLeft3;
-        float VibreLeft4;
-        float testBarre1;
-        float testBarre2;
-        float testBarre3;
-        float testBarre4;
-        float BonusSuite;
-        float level;
-
-        float exploX;
-        float exploY;
-        Color exploColor;
-        float exploType;
-        float exploType2;
-        float vitRang;
-        float timeMulti;
-        float exploExplo;
-        float levelup;
-        float suite;
-        float viteNiveau;
-        float reglageCrea;
-        float P1typeEnemis;
-        float P2typeEnemis;
-        float P3typeEnemis;
-        float P4typeEnemis;
-        float typeEnemis;
-        float NbPlayer;
-        float EnemiD;
 
 
-        bool imagefont;
-        bool newCrea;
-        bool Perdu;
-        bool compterScore;
-        bool okPause;
-        bool okColor;
-        bool goExplo;
-
-        bool multiplayer;
-
-        SoundBank soundBank;
 
 
-        float Multiplicateur;
-        float NbEnemi;
-        float Effectmax;
-        float creaEffect2;
-        float creaEffect3;
-        float creaEffect4;
-        float creaEffect5;
-        float creaEffect6;
-        float creaEffect7;
-        float creaEffect8;
 
-        float nbVieP1;
-        float nbVieP2;
-        float nbVieP3;
-        float nbVieP4;
 
-        float testBonusSuite;
-        float viesupr;
 
-        float okRalenti;
-        float multMult;
-        float multBonus;
-        float SlowPause;
 
-        float chronoLevel;
-        float maxNiveau;
-        bool aliveMulti;
-        Random random;
+
+
+
+
+
+
+
+
+
+
+
+
+
+
 
         public void UpdateEnemiClassic()
         {

@@ -5,145 +5,76 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace Color_I
 {
-    public class Version_3 : Game
+    public partial class Version_3 : Game
     {
-        private GraphicsDeviceManager graphics;
 
-        private GameObject[] multienemi;
 
-        private GameObject[] multiTire;
 
-        private GameObject[] multiBoulet;
 
-        private GameObject Vortex;
 
-        private GameObject MalusAleat;
 
-        private GameObject barreG;
 
-        private GameObject barreD;
 
-        private GameObject totalscore;
 
-        private GameObject CanonSocle;
 
-        private GameObject CanonVie;
 
-        private Vector2 centre;
 
-        private float Waves;
 
-        private float TimeWaves2;
 
-        private float timeSurvie;
 
-        private float score;
 
-        private float niveauJeu;
 
-        private float maxpoints;
 
-        private float contactJoueur;
 
-        private float NBCouleur;
 
-        private float maxP1SaveSuite;
 
-        private float maxP2SaveSuite;
 
-        private float maxP3SaveSuite;
 
-        private float maxP4SaveSuite;
 
-        private float P1SavePlay;
 
-        private float P1SaveTouch;
 
-        private float P1SaveValide;
 
-        private float P1SaveErreur;
 
-        private float P1SaveSuite;
 
-        private float P2SavePlay;
 
-        private float P2SaveTouch;
 
-        private float P2SaveValide;
 
-        private float P2SaveErreur;
 
-        private float P2SaveSuite;
 
-        private float P3SavePlay;
 
-        private float P3SaveTouch;
 
-        private float P3SaveValide;
 
-        private float P3SaveErreur;
 
-        private float P3SaveSuite;
 
-        private float P4SavePlay;
 
-        private float P4SaveTouch;
 
-        private float P4SaveValide;
 
-        private float P4SaveErreur;
 
-        private float P4SaveSuite;
 
-        private float supBonus;
 
-        private float Effectmini;
 
-        private float NBenemi;
 
-        private float VibreLeft1;
 
-        private float VibreLeft2;
 
-        private float VibreLeft3;
 
-        private float VibreLeft4;
 
-        private float BonusSuite;
 
-        private float exploX;
 
-        private float exploY;
 
-        private Color exploColor;
 
-        private float exploType;
 
-        private float exploType2;
 
-        private float Revie;
 
-        private float timeMulti;
 
-        private float exploExplo;
 
-        private float levelup;
 
-        private float suite;
 
-        private float P1typeEnemis;
 
-        private float P2typeEnemis;
 
-        private float P3typeEnemis;
 
-        private float P4typeEnemis;
 
-        private float typeEnemis;
 
-        private float NbPlayer;
 
-        private float EnemiD;
 
         private bool stopWaves = false;
 
@@ -151,53 +82,31 @@ namespace Color_I
 
         private bool okScale = false;
 
-        private bool compterScore;
 
         private bool okPause = false;
 
-        private bool okArmure;
 
-        private bool okBombe;
 
-        private bool okTire;
 
         private bool goExplo = false;
 
-        private bool multiplayer;
 
-        private SoundBank soundBank;
 
-        private bool activePlayer1;
 
-        private bool activePlayer2;
 
-        private bool activePlayer3;
 
-        private bool activePlayer4;
 
-        private float NbWaves;
 
-        private float TimeWaves;
 
-        private float Multiplicateur;
 
-        private float Effectmax;
 
-        private float testBonusSuite;
 
-        private float okRalenti;
 
-        private float multMult;
 
-        private float multBonus;
 
-        private float SlowPause;
 
-        private float chronoLevel;
 
-        private bool upWaves;
 
-        private Random random;
 
         public void UpdateEnemiSCanon()
         {

@@ -2425,7 +2425,6 @@ namespace Color_I
         float OptionGreen;
         float starfontGreen;
 
-        bool stopWaves;
 
         Vector2 PosStatJoueur;
         Vector2 PosStatScore;
@@ -2500,11 +2499,9 @@ namespace Color_I
 
         bool resetMemoire;
 
-        bool newCrea;
 
         bool okBonus;
         bool okMalus;
-        bool okScale;
 
         bool Perdu;
         bool Option;
@@ -2531,7 +2528,6 @@ namespace Color_I
         bool actualiseMedal;
         bool actualiseBonusMalus;
         bool compterScore;
-        bool okPause;
         bool okArmure;
         bool okColor;
         bool okBombe;
@@ -2540,7 +2536,6 @@ namespace Color_I
         bool okCentreX;
         bool okStopX;
 
-        bool goExplo;
         bool goPlay;
         bool resetGame;
         bool StartJeu;

@@ -1331,8 +1331,8 @@ namespace Color_I
                         SaveTotalBad = reader.ReadInt32();
                         SaveTotalPercentGood = reader.ReadInt32();
                         SaveTotalSuite = reader.ReadInt32();
-                        SaveTotalTemps = reader.ReadInt32();
                         SaveTotalMult = reader.ReadInt32();
+                        SaveTotalTemps = reader.ReadInt32();
 
                         SaveMedalCN = reader.ReadInt32();
                         SaveMedalCE = reader.ReadInt32();

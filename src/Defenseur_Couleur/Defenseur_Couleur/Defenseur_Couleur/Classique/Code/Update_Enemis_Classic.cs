@@ -96,28 +96,28 @@ namespace Color_I
                                 enemi.points = 1;
                                 enemi.mult = 0.5f;
                                 enemi.viteX = 0;
-                                enemi.couleur = new Microsoft.Xna.Framework.Graphics.Color(0, 230, 20);
+                                enemi.couleur = new Color(0, 230, 20);
                             }
                             else if (enemi.color == 1)
                             {
                                 enemi.points = 2;
                                 enemi.mult = 1f;
                                 enemi.viteX = 1;
-                                enemi.couleur = new Microsoft.Xna.Framework.Graphics.Color(255, 0, 0);
+                                enemi.couleur = new Color(255, 0, 0);
                             }
                             else if (enemi.color == 2)
                             {
                                 enemi.points = 3;
                                 enemi.mult = 1.5f;
                                 enemi.viteX = 4;
-                                enemi.couleur = new Microsoft.Xna.Framework.Graphics.Color(0, 170, 255);
+                                enemi.couleur = new Color(0, 170, 255);
                             }
                             else if (enemi.color == 3)
                             {
                                 enemi.points = 4;
                                 enemi.mult = 2f;
                                 enemi.viteX = 8;
-                                enemi.couleur = new Microsoft.Xna.Framework.Graphics.Color(255, 220, 0);
+                                enemi.couleur = new Color(255, 220, 0);
                             }
                             enemi.scale = new Vector2(1f, 1f);
                             enemi.frameX = (int)enemi.color;
@@ -648,28 +648,28 @@ namespace Color_I
                                         enemi.points = 1 * (1 + levelup / 4);
                                         enemi.mult = 0.5f * (1 + levelup / 4);
                                         enemi.viteX = 0;
-                                        enemi.couleur = new Microsoft.Xna.Framework.Graphics.Color(0, 230, 20);
+                                        enemi.couleur = new Color(0, 230, 20);
                                     }
                                     else if (enemi.color == 1)
                                     {
                                         enemi.points = 2 * (1 + levelup / 4);
                                         enemi.mult = 1f * (1 + levelup / 4);
                                         enemi.viteX = 1;
-                                        enemi.couleur = new Microsoft.Xna.Framework.Graphics.Color(255, 0, 0);
+                                        enemi.couleur = new Color(255, 0, 0);
                                     }
                                     else if (enemi.color == 2)
                                     {
                                         enemi.points = 3 * (1 + levelup / 4);
                                         enemi.mult = 1.5f * (1 + levelup / 4);
                                         enemi.viteX = 4;
-                                        enemi.couleur = new Microsoft.Xna.Framework.Graphics.Color(0, 170, 255);
+                                        enemi.couleur = new Color(0, 170, 255);
                                     }
                                     else if (enemi.color == 3)
                                     {
                                         enemi.points = 4 * (1 + levelup / 4);
                                         enemi.mult = 2f * (1 + levelup / 4);
                                         enemi.viteX = 8;
-                                        enemi.couleur = new Microsoft.Xna.Framework.Graphics.Color(255, 220, 0);
+                                        enemi.couleur = new Color(255, 220, 0);
                                     }
                                     enemi.frameX = (int)enemi.color;
 
@@ -1045,7 +1045,7 @@ namespace Color_I
                                     || Joueur4.alive == true && enemiprotect != testBarre4
                                     || enemi.position.Y > Joueur1.position.Y + 5)
                                 {
-                                    enemi.couleur = new Microsoft.Xna.Framework.Graphics.Color(230, 120, 255, 170);
+                                    enemi.couleur = new Color(230, 120, 255, 170);
                                 }
                             }
 

@@ -1,0 +1,75 @@
+// Stand-in for Microsoft.Xna.Framework.GamerServices (Xbox LIVE sign-in, the Guide and the trial), which
+// MonoGame lacks. Four local profiles are signed in for good; the storage device selector completes at once
+// with that player's device; the copy is a trial (unpaid) and only a test's own call may say otherwise.
+using System;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using Microsoft.Xna.Framework.Storage;
+
+[assembly: InternalsVisibleTo("Color.Tests")]
+
+namespace Microsoft.Xna.Framework.GamerServices
+{
+    public enum NotificationPosition { TopCenter }
+
+    public static class Guide
+    {
+        public static bool IsVisible { get { return false; } }
+        public static bool IsTrialMode { get; internal set; } = true;
+        public static NotificationPosition NotificationPosition { get; set; }
+
+        public static IAsyncResult BeginShowStorageDeviceSelector(PlayerIndex player, AsyncCallback callback, object state)
+        {
+            var result = new DeviceSelection(player, state);
+            callback?.Invoke(result);
+            return result;
+        }
+
+        public static StorageDevice EndShowStorageDeviceSelector(IAsyncResult result)
+        {
+            return new StorageDevice(((DeviceSelection)result).Player);
+        }
+
+        class DeviceSelection : IAsyncResult
+        {
+            public readonly PlayerIndex Player;
+            public DeviceSelection(PlayerIndex player, object state) { Player = player; AsyncState = state; }
+            public object AsyncState { get; }
+            public WaitHandle AsyncWaitHandle { get; } = new ManualResetEvent(true);
+            public bool CompletedSynchronously { get { return true; } }
+            public bool IsCompleted { get { return true; } }
+        }
+    }
+
+    public class SignedInGamer
+    {
+        internal SignedInGamer(PlayerIndex player) { PlayerIndex = player; }
+        public PlayerIndex PlayerIndex { get; }
+    }
+
+    public class SignedInGamerCollection
+    {
+        readonly SignedInGamer[] gamers = new SignedInGamer[4];
+        internal SignedInGamerCollection()
+        {
+            for (int i = 0; i < 4; i++) gamers[i] = new SignedInGamer((PlayerIndex)i);
+        }
+        public SignedInGamer this[PlayerIndex index] { get { return gamers[(int)index]; } }
+    }
+
+    public abstract class Gamer
+    {
+        public static SignedInGamerCollection SignedInGamers { get; } = new SignedInGamerCollection();
+    }
+
+    public class GamerServicesComponent : GameComponent
+    {
+        public GamerServicesComponent(Game game) : base(game) { }
+    }
+}
+
+namespace Microsoft.Xna.Framework.Net
+{
+    // Program.cs and Game1.cs import this namespace and use nothing of it.
+    static class NetworkSession { }
+}
