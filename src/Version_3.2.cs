@@ -243,7 +243,7 @@ namespace Color_I
                 }
                 else if (Loading == 53)
                 {
-                    Acheter.sprite = Content.Load<Texture2D>("Sprites\\Menu\\francais\\Acheter");
+                    Acheter.sprite = Content.Load<Texture2D>("Sprites\\Menu\\Francais\\Acheter");
                 }
                 else if (Loading == 54)
                 {
@@ -251,24 +251,24 @@ namespace Color_I
                 }
                 else if (Loading == 55)
                 {
-                    HTPmodeClassic = Content.Load<Texture2D>("Sprites\\Menu\\francais\\GameMode\\HTPclassic");
+                    HTPmodeClassic = Content.Load<Texture2D>("Sprites\\Menu\\Francais\\GameMode\\HTPclassic");
                 }
                 else if (Loading == 56)
                 {
-                    HTPmodeCanon = Content.Load<Texture2D>("Sprites\\Menu\\francais\\GameMode\\HTPcanon");
+                    HTPmodeCanon = Content.Load<Texture2D>("Sprites\\Menu\\Francais\\GameMode\\HTPcanon");
                 }
                 else if (Loading == 57)
                 {
-                    HTPmodeMemoire = Content.Load<Texture2D>("Sprites\\Menu\\francais\\GameMode\\HTPmemoire");
+                    HTPmodeMemoire = Content.Load<Texture2D>("Sprites\\Menu\\Francais\\GameMode\\HTPmemoire");
                 }
                 else if (Loading == 58)
                 {
-                    HTPmodeSurvie = Content.Load<Texture2D>("Sprites\\Menu\\francais\\GameMode\\HTPsurvie");
+                    HTPmodeSurvie = Content.Load<Texture2D>("Sprites\\Menu\\Francais\\GameMode\\HTPsurvie");
                 }
                 else if (Loading == 59)
                 {
-                    pressStart.sprite = Content.Load<Texture2D>("Sprites\\Menu\\francais\\press_Start_fr");
-                    DemoSave = new GameObject(Content.Load<Texture2D>("Sprites\\Menu\\francais\\DemoSave"));
+                    pressStart.sprite = Content.Load<Texture2D>("Sprites\\Menu\\Francais\\press_Start_fr");
+                    DemoSave = new GameObject(Content.Load<Texture2D>("Sprites\\Menu\\Francais\\DemoSave"));
                 }
                 else if (Loading == 60)
                 {
