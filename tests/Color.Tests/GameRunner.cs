@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Color_I;
+using Color_I.Pads;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Storage;
 
@@ -29,17 +30,36 @@ namespace Color.Tests
             steps = new Queue<Step>(script);
         }
 
-        public static void Play(Func<Version_3, IEnumerable<Step>> script)
+        // A game is never disposed: after SDL_Quit, which Dispose calls, a second game in the same process
+        // crashes in Mesa's GLX when SDL opens the display again. The games stay referenced here instead.
+        static readonly List<Version_3> Games = new List<Version_3>();
+
+        public static Version_3 NewGame()
         {
             StorageDevice.RootPath = Path.Combine(Path.GetTempPath(), "color-tests", Path.GetRandomFileName());
-            using (var game = new Version_3())
+            var game = new Version_3();
+            Games.Add(game);
+            return game;
+        }
+
+        public static void Play(Func<Version_3, VirtualPads, IEnumerable<Step>> script)
+        {
+            var game = NewGame();
+            var pads = new VirtualPads(game);
+            game.Components.Add(pads);
+            var runner = new GameRunner(game, script(game, pads));
+            game.Components.Add(runner);
+            try
             {
-                var runner = new GameRunner(game, script(game));
-                game.Components.Add(runner);
                 game.Run();
-                if (runner.failure != null)
-                    throw new Exception("step failed: " + runner.failure.Message, runner.failure);
             }
+            finally
+            {
+                for (int pad = 0; pad < 4; pad++)
+                    pads.Disconnect(pad);
+            }
+            if (runner.failure != null)
+                throw new Exception("step failed: " + runner.failure.Message, runner.failure);
         }
 
         public override void Update(GameTime gameTime)
@@ -73,6 +93,11 @@ namespace Color.Tests
         public static Step Do(string what, Action action)
         {
             return new Step { What = what, Done = () => { action(); return true; } };
+        }
+
+        public static Step Loaded(Version_3 game)
+        {
+            return Until("the loading screen ends", () => game.Get<bool>("ColorLoading"));
         }
 
         public static Step Frames(int count)

@@ -15,13 +15,6 @@ namespace Color.Tests
             .GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
             .Where(f => f.Name.StartsWith("Save") && f.FieldType == typeof(int)).ToArray();
 
-        static string NewRoot()
-        {
-            string root = Path.Combine(Path.GetTempPath(), "color-tests", Path.GetRandomFileName());
-            StorageDevice.RootPath = root;
-            return root;
-        }
-
         static void SelectDevice(Version_3 game)
         {
             game.Set("device", Guide.EndShowStorageDeviceSelector(Guide.BeginShowStorageDeviceSelector(PlayerIndex.One, null, null)));
@@ -30,40 +23,35 @@ namespace Color.Tests
         [Fact]
         public void SavedGameDataComesBackInEachField()
         {
-            string root = NewRoot();
             Assert.Equal(330, SaveFields.Length);
-            using (var game = new Version_3())
-            {
-                for (int i = 0; i < SaveFields.Length; i++)
-                    SaveFields[i].SetValue(game, 1000 + i);
-                SelectDevice(game);
-                game.Call("SaveGameData");
-            }
+            var game = GameRunner.NewGame();
+            string root = StorageDevice.RootPath;
+            for (int i = 0; i < SaveFields.Length; i++)
+                SaveFields[i].SetValue(game, 1000 + i);
+            SelectDevice(game);
+            game.Call("SaveGameData");
             Assert.Equal(1320, new FileInfo(Path.Combine(root, "One", "Color save", "GameData.sav")).Length);
-            using (var game = new Version_3())
-            {
-                SelectDevice(game);
-                game.Call("GetGameData");
-                for (int i = 0; i < SaveFields.Length; i++)
-                    Assert.True(1000 + i == (int)SaveFields[i].GetValue(game), SaveFields[i].Name);
-            }
+            game = GameRunner.NewGame();
+            StorageDevice.RootPath = root;
+            SelectDevice(game);
+            game.Call("GetGameData");
+            for (int i = 0; i < SaveFields.Length; i++)
+                Assert.True(1000 + i == (int)SaveFields[i].GetValue(game), SaveFields[i].Name);
         }
 
         [Fact]
         public void MissingFileIsWrittenWithTheDefaults()
         {
-            string root = NewRoot();
-            using (var game = new Version_3())
-            {
-                game.Set("SaveScoreCF", 77);
-                game.Set("SaveRed", 3);
-                game.Set("SaveVit", 5);
-                SelectDevice(game);
-                game.Call("GetGameData");
-                Assert.Equal(0, game.Get<int>("SaveScoreCF"));
-                Assert.Equal(255, game.Get<int>("SaveRed"));
-                Assert.Equal(16, game.Get<int>("SaveVit"));
-            }
+            var game = GameRunner.NewGame();
+            string root = StorageDevice.RootPath;
+            game.Set("SaveScoreCF", 77);
+            game.Set("SaveRed", 3);
+            game.Set("SaveVit", 5);
+            SelectDevice(game);
+            game.Call("GetGameData");
+            Assert.Equal(0, game.Get<int>("SaveScoreCF"));
+            Assert.Equal(255, game.Get<int>("SaveRed"));
+            Assert.Equal(16, game.Get<int>("SaveVit"));
             using (var reader = new BinaryReader(File.OpenRead(Path.Combine(root, "One", "Color save", "GameData.sav"))))
             {
                 int[] values = Enumerable.Range(0, 330).Select(i => reader.ReadInt32()).ToArray();

@@ -11,7 +11,7 @@ namespace Color.Tests
         public void LoadingScreenRunsToTheLanguageScreen()
         {
             float lastLoading = -1;
-            Play(game => new List<Step>
+            Play((game, pads) => new List<Step>
             {
                 Until("the loading bar fills", () =>
                 {
