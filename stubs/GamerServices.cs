@@ -1,9 +1,11 @@
 // Stand-in for Microsoft.Xna.Framework.GamerServices (Xbox LIVE sign-in, the Guide and the trial), which
-// MonoGame lacks. Four local profiles are signed in for good; the storage device selector completes at once
-// with that player's device; the copy is a trial (unpaid) and only a test's own call may say otherwise.
+// MonoGame lacks. Four local profiles are signed in for good, none a guest, each with a gamertag and a blank
+// gamer picture; the storage device selector completes at once with that player's device; the copy is a
+// trial (unpaid) and only a test's own call may say otherwise.
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Storage;
 
 [assembly: InternalsVisibleTo("Color.Tests")]
@@ -45,6 +47,22 @@ namespace Microsoft.Xna.Framework.GamerServices
     {
         internal SignedInGamer(PlayerIndex player) { PlayerIndex = player; }
         public PlayerIndex PlayerIndex { get; }
+        public string Gamertag { get { return "Joueur " + ((int)PlayerIndex + 1); } }
+        public bool IsGuest { get { return false; } }
+
+        public GamerProfile GetProfile()
+        {
+            var picture = new Texture2D(GamerServicesComponent.Device, 64, 64);
+            var pixels = new Color[64 * 64];
+            for (int i = 0; i < pixels.Length; i++) pixels[i] = Color.LightGray;
+            picture.SetData(pixels);
+            return new GamerProfile { GamerPicture = picture };
+        }
+    }
+
+    public class GamerProfile
+    {
+        public Texture2D GamerPicture { get; internal set; }
     }
 
     public class SignedInGamerCollection
@@ -64,7 +82,9 @@ namespace Microsoft.Xna.Framework.GamerServices
 
     public class GamerServicesComponent : GameComponent
     {
-        public GamerServicesComponent(Game game) : base(game) { }
+        static Game game;
+        public GamerServicesComponent(Game game) : base(game) { GamerServicesComponent.game = game; }
+        internal static GraphicsDevice Device { get { return game.GraphicsDevice; } }
     }
 }
 

@@ -12,7 +12,7 @@ using Microsoft.Xna.Framework;
 
 namespace Color_I.Pads
 {
-    public class VirtualPads : GameComponent
+    public class VirtualPads : DrawableGameComponent
     {
         const string Sdl = "libSDL2-2.0.so.0";
 
@@ -40,7 +40,7 @@ namespace Color_I.Pads
             "leftshoulder", "rightshoulder", "up", "down", "left", "right" };
         const int PressFrames = 4;
 
-        int frame;
+        int frame, released;
         readonly IntPtr[] joysticks = new IntPtr[4];
         readonly ConcurrentQueue<string> lines = new ConcurrentQueue<string>();
         readonly List<KeyValuePair<int, Action>> later = new List<KeyValuePair<int, Action>>();
@@ -51,14 +51,24 @@ namespace Color_I.Pads
         /// <summary>Queues a typed line; it is carried out on the game's thread at the next frame.</summary>
         public void Enqueue(string line) { lines.Enqueue(line); }
 
-        public override void Update(GameTime gameTime)
+        /// <summary>True once every press has been released and the game has read the pads since.</summary>
+        public bool Idle { get { return later.Count == 0 && frame > released; } }
+
+        // Frames are counted in Draw, once a pass of the game loop: SDL reads the pads once a pass, and a slow
+        // pass may run Update several times, so a press timed in updates could end before SDL saw it.
+        public override void Draw(GameTime gameTime)
         {
             frame++;
             foreach (var due in later.FindAll(l => l.Key <= frame))
             {
                 later.Remove(due);
                 due.Value();
+                released = frame;
             }
+        }
+
+        public override void Update(GameTime gameTime)
+        {
             string line;
             while (lines.TryDequeue(out line))
             {

@@ -100,6 +100,37 @@ namespace Color.Tests
             return Until("the loading screen ends", () => game.Get<bool>("ColorLoading"));
         }
 
+        // A button pressed on a stand-in pad: down, then up four frames later, and read by the game since
+        public static Step Press(VirtualPads pads, int pad, string button)
+        {
+            bool pressed = false;
+            return new Step { What = "press " + pad + " " + button, Done = () =>
+            {
+                if (!pressed)
+                    pads.Run("press " + pad + " " + button);
+                pressed = true;
+                return pads.Idle;
+            } };
+        }
+
+        // From the start to the main menu for player 1: language (0 French, 1 English), title, storage device
+        public static List<Step> ToMainMenu(Version_3 game, VirtualPads pads, int langue = 0)
+        {
+            return new List<Step>
+            {
+                Loaded(game),
+                Do("connect pad 1", () => pads.Run("connect 1")),
+                Until("the language screen shows", () => game.Get<GameObject>("MenuFont").visible),
+                Press(pads, 1, langue == 0 ? "Left" : "Right"),
+                Press(pads, 1, "A"),
+                Until("the title page shows", () => game.Get<GameObject>("pageStart").Alpha >= 1),
+                Press(pads, 1, "Start"),
+                Until("the connection screen", () => game.Get<bool>("Connexion") && game.Get<float>("Player1") == 0),
+                Press(pads, 1, "A"),
+                Until("the main menu shows", () => game.Get<bool>("Principal") && game.Get<GameObject>("MenuFont").visible),
+            };
+        }
+
         public static Step Frames(int count)
         {
             int left = count;
