@@ -199,6 +199,7 @@ namespace Color_I
             maxPercentValide = 0;
             maxSuite = 0;
             maxMult = 1;
+            maxScore = 0;
             VibreLeft1 = 0;
             VibreLeft2 = 0;
             VibreLeft3 = 0;

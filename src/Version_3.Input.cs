@@ -68,6 +68,19 @@ namespace Color_I
                 ConnexionJoueur(PlayerIndex.Three, anciens[2], etats[2], ref Player3, ref P3TestMemoire, ref Guest3, ref goLoadP3, ref namePlayer3, ref imagePlayer3, ref P3profil, ref result3, ref FalseConnect3);
                 ConnexionJoueur(PlayerIndex.Four, anciens[3], etats[3], ref Player4, ref P4TestMemoire, ref Guest4, ref goLoadP4, ref namePlayer4, ref imagePlayer4, ref P4profil, ref result4, ref FalseConnect4);
             }
+            else if (goPlay && !PauseActive && !Perdu && !DecoMU)
+            {
+                // En jeu: Start met le jeu en pause
+                if (!startFont.alive && !vueLevel.alive && Appui(ancien, etat, Buttons.Start))
+                {
+                    soundBank.PlayCue("menu");
+                    EntrePause();
+                }
+            }
+            else if (Perdu)
+            {
+                InputPerdu(ancien, etat);
+            }
             else if (MenuFont.visible)
             {
                 if (Principal)
@@ -85,6 +98,8 @@ namespace Color_I
                         {
                             OptionJeu = true;
                             ChoixJoueur = totalPlayer > 1;
+                            choixJeu = 0;
+                            AfficheOptionJeu();
                         }
                         else if (changeMenuP == 1)
                         {
@@ -112,9 +127,57 @@ namespace Color_I
                         MenuFont.visible = false;
                     }
                 }
+                else if (OptionJeu && !ChoixJoueur)
+                {
+                    InputOptionJeu(ancien, etat);
+                }
+                else if (Pause)
+                {
+                    // Pause: A ou Start reprend, B pour quitter, X les options, Y comment jouer
+                    bool choix = true;
+                    if ((Appui(ancien, etat, Buttons.A) || Appui(ancien, etat, Buttons.Start)) && !Deconect)
+                    {
+                        PauseActive = false;
+                        SlowPause = 10;
+                    }
+                    else if (Appui(ancien, etat, Buttons.B))
+                        StopJeu = true;
+                    else if (Appui(ancien, etat, Buttons.X))
+                        Option = true;
+                    else if (Appui(ancien, etat, Buttons.Y))
+                    {
+                        HowTo = true;
+                        HTPbase = true;
+                        MenuBoutA.position = cercle1;
+                    }
+                    else
+                        choix = false;
+                    if (choix)
+                    {
+                        soundBank.PlayCue("menu");
+                        Pause = false;
+                        MenuFont.visible = false;
+                    }
+                }
+                else if (StopJeu)
+                {
+                    // Confirmation: A quitte la partie, B revient a la pause
+                    if (Appui(ancien, etat, Buttons.A))
+                    {
+                        soundBank.PlayCue("menu");
+                        StopJeu = false;
+                        QuitteJeu();
+                    }
+                    else if (Appui(ancien, etat, Buttons.B))
+                    {
+                        StopJeu = false;
+                        Pause = true;
+                        MenuFont.visible = false;
+                    }
+                }
                 else if ((Option || HTPbase || Medaille || menuStat || Credit || OptionJeu) && Appui(ancien, etat, Buttons.B))
                 {
-                    // Retour au menu principal
+                    // Retour au menu principal, ou a la pause pendant une partie
                     Option = false;
                     HowTo = false;
                     HTPbase = false;
@@ -123,7 +186,10 @@ namespace Color_I
                     Credit = false;
                     OptionJeu = false;
                     ChoixJoueur = false;
-                    Principal = true;
+                    if (PauseActive)
+                        Pause = true;
+                    else
+                        Principal = true;
                     MenuBoutA.position = Cercle(changeMenuP);
                     MenuFont.visible = false;
                 }
@@ -133,6 +199,156 @@ namespace Color_I
             oldState2 = etats[1];
             oldState3 = etats[2];
             oldState4 = etats[3];
+        }
+
+        // Choix du mode, de la difficulte et du style (choixJeu: 0 mode, 1 difficulte, 2 style); A lance la partie
+        void InputOptionJeu(GamePadState ancien, GamePadState etat)
+        {
+            if (Horizontal(ancien, etat) != 0)
+            {
+                choixJeu = (choixJeu + Horizontal(ancien, etat) + 3) % 3;
+                AfficheOptionJeu();
+            }
+            else if (Vertical(ancien, etat) != 0)
+            {
+                if (choixJeu == 0)
+                    changeMode = 1 - changeMode;
+                else if (choixJeu == 1 && changeMode == 0)
+                    changeDifficult = (changeDifficult + Vertical(ancien, etat) + 4) % 4;
+                else if (choixJeu == 2)
+                    changeStyle = (changeStyle + Vertical(ancien, etat) + 3) % 3;
+                AfficheOptionJeu();
+            }
+            else if (Appui(ancien, etat, Buttons.A))
+            {
+                soundBank.PlayCue("menu");
+                NbPlayer = 1;
+                multiplayer = false;
+                activePlayer1 = controllingPlayer == PlayerIndex.One;
+                activePlayer2 = controllingPlayer == PlayerIndex.Two;
+                activePlayer3 = controllingPlayer == PlayerIndex.Three;
+                activePlayer4 = controllingPlayer == PlayerIndex.Four;
+                CouleurName = Color.White;
+                AlphaName = 1;
+                OptionJeu = false;
+                goPlay = true;
+                resetGame = true;
+                MenuFont.visible = false;
+            }
+        }
+
+        void AfficheOptionJeu()
+        {
+            string[] difficultes = { "facile", "normal", "expert", "legend" };
+            string[] styles = { "classique", "canon", "memoire" };
+            JeuOptionMode = Content.Load<Texture2D>(changeMode == 0 ? "Sprites/Menu/OptionJeu_arcade" : "Sprites/Menu/OptionJeu_survie");
+            JeuOptionDifficult = Content.Load<Texture2D>("Sprites/Menu/OptionJeu_" + (changeMode == 0 ? difficultes[(int)changeDifficult] : "niveau_survie"));
+            JeuOptionStyle = Content.Load<Texture2D>("Sprites/Menu/OptionJeu_" + styles[(int)changeStyle]);
+            vueJeuMode.frameY = (int)changeMode;
+            vueJeuDifficult.frameY = changeMode == 0 ? (int)changeDifficult : 4;
+            vueJeuStyle.frameY = (int)changeStyle;
+            optionjeuMode.Alpha = choixJeu == 0 ? 1 : 0.4f;
+            optionjeuDifficult.Alpha = choixJeu == 1 ? 1 : 0.4f;
+            optionjeuStyle.Alpha = choixJeu == 2 ? 1 : 0.4f;
+        }
+
+        // Entree en pause, comme a la deconnexion d'une manette en jeu
+        void EntrePause()
+        {
+            totalscore.position.Y = (graphics.PreferredBackBufferHeight / 2) + 98;
+            totalscore.score = ((float)Math.Floor((double)maxpoints));
+            totalscore.Alpha = 1;
+            aliveMulti = true;
+            totalscore.resus = true;
+            totalscore.alive = true;
+            if (changeMode == 1)
+            {
+                maxMinutes = ((float)Math.Floor((double)(maxTemps / 60)));
+                maxSecondes = maxTemps - maxMinutes * 60;
+                vueTempsJeu = maxMinutes.ToString() + "' " + maxSecondes.ToString() + "''";
+            }
+            Deconect = true;
+            GuideDeco = true;
+            MenuFont.visible = false;
+            MenuFont.Alpha = 0;
+            Pause = true;
+            PauseActive = true;
+            imagefont = true;
+        }
+
+        // Fin de partie: retour au menu principal
+        void QuitteJeu()
+        {
+            goPlay = false;
+            PauseActive = false;
+            Principal = true;
+            MenuBoutA.position = cercle1;
+            changeMenuP = 0;
+            starfontnum = true;
+            MenuFont.visible = false;
+        }
+
+        // Partie perdue (ou gagnee): les resultats du joueur, puis A pour le menu, X pour rejouer
+        void InputPerdu(GamePadState ancien, GamePadState etat)
+        {
+            if (!testPerdu)
+            {
+                JoueurPerdu = (int)controllingPlayer + 1;
+                ResultatsPerdu();
+                if (maxNiveau == 11)
+                    menuPerdu.sprite = menuPerduWin;
+                else if (Guide.IsTrialMode && ((changeMode == 0 && Rang.frameX == 5 - changeDifficult) || (changeMode == 1 && maxTemps >= 120)))
+                    menuPerdu.sprite = menuPerduDemo;
+                else
+                    menuPerdu.sprite = menuPerduLoose;
+                tempsPerdu = 60;
+                testPerdu = true;
+                MenuFont.visible = false;
+            }
+            else if (tempsPerdu > 0)
+                tempsPerdu--;
+            else if (MenuFont.visible && (Appui(ancien, etat, Buttons.A) || Appui(ancien, etat, Buttons.X)))
+            {
+                soundBank.PlayCue("menu");
+                Perdu = false;
+                testPerdu = false;
+                if (Appui(ancien, etat, Buttons.A))
+                    QuitteJeu();
+                else
+                {
+                    resetGame = true;
+                    starfontnum = true;
+                    MenuFont.visible = false;
+                }
+            }
+        }
+
+        // Les compteurs de la partie (PNSave*) sous les noms que l'ecran de fin affiche (max*)
+        void ResultatsPerdu()
+        {
+            P1SavePercentTouch = Pourcent(P1SaveTouch, P1SaveMiss);
+            P2SavePercentTouch = Pourcent(P2SaveTouch, P2SaveMiss);
+            P3SavePercentTouch = Pourcent(P3SaveTouch, P3SaveMiss);
+            P4SavePercentTouch = Pourcent(P4SaveTouch, P4SaveMiss);
+            P1SavePercentValide = Pourcent(P1SaveValide, P1SaveErreur);
+            P2SavePercentValide = Pourcent(P2SaveValide, P2SaveErreur);
+            P3SavePercentValide = Pourcent(P3SaveValide, P3SaveErreur);
+            P4SavePercentValide = Pourcent(P4SaveValide, P4SaveErreur);
+            float j = JoueurPerdu;
+            maxTouch = j == 1 ? P1SaveTouch : j == 2 ? P2SaveTouch : j == 3 ? P3SaveTouch : P4SaveTouch;
+            maxMiss = j == 1 ? P1SaveMiss : j == 2 ? P2SaveMiss : j == 3 ? P3SaveMiss : P4SaveMiss;
+            maxPercentTouch = j == 1 ? P1SavePercentTouch : j == 2 ? P2SavePercentTouch : j == 3 ? P3SavePercentTouch : P4SavePercentTouch;
+            maxValide = j == 1 ? P1SaveValide : j == 2 ? P2SaveValide : j == 3 ? P3SaveValide : P4SaveValide;
+            maxErreur = j == 1 ? P1SaveErreur : j == 2 ? P2SaveErreur : j == 3 ? P3SaveErreur : P4SaveErreur;
+            maxPercentValide = j == 1 ? P1SavePercentValide : j == 2 ? P2SavePercentValide : j == 3 ? P3SavePercentValide : P4SavePercentValide;
+            vuemaxNiveau = Math.Min(maxNiveau, 10);
+            maxMinutes = (float)Math.Floor(maxTemps / 60);
+            maxSecondes = maxTemps - maxMinutes * 60;
+        }
+
+        static float Pourcent(float bon, float mauvais)
+        {
+            return bon + mauvais > 0 ? (float)Math.Floor(100 * bon / (bon + mauvais)) : 0;
         }
 
         // Un joueur dont la manette a pressé Start (PlayerN == 0) choisit son peripherique (A) ou annule (B),

@@ -1,0 +1,180 @@
+using System.Collections.Generic;
+using Color_I;
+using Color_I.Pads;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Xunit;
+using static Color.Tests.GameRunner;
+
+namespace Color.Tests
+{
+    public class PlayTests
+    {
+        // From the main menu: play, then mode (0 arcade, 1 survival) and style (0 classique, 1 canon, 2 memoire)
+        internal static List<Step> StartGame(Version_3 game, VirtualPads pads, int mode, int style, int difficult = 0)
+        {
+            var steps = new List<Step>
+            {
+                Press(pads, 1, "A"),
+                Until("the game settings", () => game.Get<bool>("OptionJeu") && game.Get<GameObject>("MenuFont").visible),
+            };
+            for (int i = 0; i < mode; i++)
+                steps.Add(Press(pads, 1, "Up"));
+            steps.Add(Press(pads, 1, "Right"));
+            for (int i = 0; i < difficult; i++)
+                steps.Add(Press(pads, 1, "Up"));
+            steps.Add(Press(pads, 1, "Right"));
+            for (int i = 0; i < style; i++)
+                steps.Add(Press(pads, 1, "Up"));
+            steps.Add(Do("the settings chosen", () =>
+            {
+                Assert.Equal(new[] { mode, style, mode == 0 ? difficult : 0 },
+                    new[] { (int)game.Get<float>("changeMode"), (int)game.Get<float>("changeStyle"), (int)game.Get<float>("changeDifficult") });
+                Assert.Equal(1f, game.Get<GameObject>("optionjeuStyle").Alpha);
+                Assert.Equal(0.4f, game.Get<GameObject>("optionjeuMode").Alpha);
+            }));
+            steps.Add(Press(pads, 1, "A"));
+            steps.Add(Until("the countdown ends", () => game.Get<bool>("goPlay") && !game.Get<bool>("resetGame")
+                && !game.Get<GameObject>("startFont").alive && !game.Get<GameObject>("vueLevel").alive));
+            return steps;
+        }
+
+        // Presses the colour buttons one after another until the condition holds
+        static Step PlayUntil(VirtualPads pads, string what, System.Func<bool> done, int seconds = 60)
+        {
+            string[] colours = { "A", "B", "X", "Y" };
+            int next = 0;
+            bool first = true;
+            return Until(what, () =>
+            {
+                if (first || pads.Idle)
+                    pads.Run("press 1 " + colours[next++ % 4]);
+                first = false;
+                return done();
+            }, seconds);
+        }
+
+        static void StyleRunsItsOwnGame(int style)
+        {
+            Play((game, pads) =>
+            {
+                var steps = ToMainMenu(game, pads);
+                steps.AddRange(StartGame(game, pads, 0, style));
+                steps.Add(PlayUntil(pads, "enemies reach the player and the colours count", () =>
+                    game.Get<float>("P1SaveValide") + game.Get<float>("P1SaveErreur") > 0
+                    && (game.Get<float>("maxpoints") > 0 || game.Get<float>("nbVieP1") < 10 || game.Get<GameObject>("CanonVie").frameY > 0)));
+                steps.Add(Do("a game of that style", () =>
+                {
+                    Assert.Equal((float)style, game.Get<float>("changeStyle"));
+                    Assert.True(game.Get<GameObject>(style == 1 ? "CanonP1" : "Joueur1").alive);
+                }));
+                return steps;
+            });
+        }
+
+        [Fact]
+        public void ClassiqueRuns() { StyleRunsItsOwnGame(0); }
+
+        [Fact]
+        public void CanonRuns() { StyleRunsItsOwnGame(1); }
+
+        [Fact]
+        public void MemoireRuns() { StyleRunsItsOwnGame(2); }
+
+        [Fact]
+        public void SurvivalCountsItsTime()
+        {
+            Play((game, pads) =>
+            {
+                var steps = ToMainMenu(game, pads);
+                steps.AddRange(StartGame(game, pads, 1, 0));
+                steps.Add(Until("three seconds of survival", () => game.Get<float>("maxTemps") >= 3, 10));
+                steps.Add(Press(pads, 1, "Start"));
+                steps.Add(Do("the pause shows the time", () =>
+                {
+                    float temps = game.Get<float>("maxTemps");
+                    Assert.Equal(temps + "''", game.Get<string>("vueTempsJeu").Split(' ')[1]);
+                }));
+                return steps;
+            });
+        }
+
+        [Fact]
+        public void PauseResumeAndQuit()
+        {
+            float temps = 0;
+            Play((game, pads) =>
+            {
+                var steps = ToMainMenu(game, pads);
+                steps.AddRange(StartGame(game, pads, 1, 0));
+                steps.Add(Press(pads, 1, "Start"));
+                steps.Add(Until("the pause", () => game.Get<bool>("Pause") && game.Get<bool>("PauseActive") && game.Get<GameObject>("MenuFont").visible));
+                steps.Add(Do("time stops", () => temps = game.Get<float>("TestTime")));
+                steps.Add(Frames(60));
+                steps.Add(Do("time stopped", () => Assert.Equal(temps, game.Get<float>("TestTime"))));
+                steps.Add(Press(pads, 1, "A"));
+                steps.Add(Until("the game goes on", () => !game.Get<bool>("PauseActive") && game.Get<float>("TestTime") > temps, 5));
+                steps.Add(Press(pads, 1, "Start"));
+                steps.Add(Until("the pause again", () => game.Get<bool>("Pause") && game.Get<GameObject>("MenuFont").visible));
+                steps.Add(Press(pads, 1, "B"));
+                steps.Add(Until("the quit confirmation", () => game.Get<bool>("StopJeu") && !game.Get<bool>("Pause") && game.Get<GameObject>("MenuFont").visible));
+                steps.Add(Press(pads, 1, "B"));
+                steps.Add(Until("back to the pause", () => game.Get<bool>("Pause") && !game.Get<bool>("StopJeu") && game.Get<GameObject>("MenuFont").visible));
+                steps.Add(Press(pads, 1, "B"));
+                steps.Add(Until("the quit confirmation again", () => game.Get<bool>("StopJeu") && game.Get<GameObject>("MenuFont").visible));
+                steps.Add(Press(pads, 1, "A"));
+                steps.Add(Until("the main menu", () => game.Get<bool>("Principal") && !game.Get<bool>("goPlay") && !game.Get<bool>("PauseActive")
+                    && game.Get<GameObject>("MenuFont").visible));
+                return steps;
+            });
+        }
+
+        [Fact]
+        public void GameOverShowsTheResultsAsPlayed()
+        {
+            Play((game, pads) =>
+            {
+                var steps = ToMainMenu(game, pads);
+                steps.AddRange(StartGame(game, pads, 0, 0));
+                steps.Add(PlayUntil(pads, "the game is lost", () => game.Get<bool>("Perdu"), 240));
+                steps.Add(Until("the results show", () => game.Get<bool>("testPerdu") && game.Get<float>("tempsPerdu") <= 0 && game.Get<GameObject>("MenuFont").visible));
+                steps.Add(Do("the results are the game's counters", () =>
+                {
+                    Assert.Equal(0f, game.Get<float>("nbVieP1"));
+                    Assert.Equal(game.Get<float>("P1SaveTouch"), game.Get<float>("maxTouch"));
+                    Assert.Equal(game.Get<float>("P1SaveValide"), game.Get<float>("maxValide"));
+                    Assert.Equal(game.Get<float>("P1SaveErreur"), game.Get<float>("maxErreur"));
+                    Assert.Equal(game.Get<float>("P1SaveMiss"), game.Get<float>("maxMiss"));
+                    Assert.True(game.Get<float>("maxErreur") > 0);
+                    Assert.Equal(System.Math.Floor(100 * game.Get<float>("maxValide") / game.Get<float>("maxTouch")), game.Get<float>("maxPercentValide"));
+                    Assert.Equal(game.Get<float>("maxNiveau"), game.Get<float>("vuemaxNiveau"));
+                    Assert.Same(game.Get<Texture2D>("menuPerduLoose"), game.Get<GameObject>("menuPerdu").sprite);
+                }));
+                steps.Add(Press(pads, 1, "A"));
+                steps.Add(Until("the main menu", () => game.Get<bool>("Principal") && !game.Get<bool>("Perdu") && !game.Get<bool>("goPlay")
+                    && game.Get<GameObject>("MenuFont").visible));
+                return steps;
+            });
+        }
+
+        [Fact]
+        public void TrialGameStopsAtItsLimit()
+        {
+            Play((game, pads) =>
+            {
+                var steps = ToMainMenu(game, pads);
+                steps.AddRange(StartGame(game, pads, 1, 0));
+                steps.Add(Do("a trial copy, near two minutes of survival", () =>
+                {
+                    Assert.True(Guide.IsTrialMode);
+                    game.Set("TestTime", 117000f);
+                }));
+                steps.Add(Until("the game stops at two minutes", () => game.Get<bool>("Perdu"), 10));
+                steps.Add(Do("at its limit", () => Assert.Equal(120f, game.Get<float>("maxTemps"))));
+                steps.Add(Until("the demo page", () => game.Get<bool>("testPerdu")));
+                steps.Add(Do("the demo page", () => Assert.Same(game.Get<Texture2D>("menuPerduDemo"), game.Get<GameObject>("menuPerdu").sprite)));
+                return steps;
+            });
+        }
+    }
+}
