@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
@@ -67,6 +68,34 @@ namespace Color_I
                 ConnexionJoueur(PlayerIndex.Two, anciens[1], etats[1], ref Player2, ref P2TestMemoire, ref Guest2, ref goLoadP2, ref namePlayer2, ref imagePlayer2, ref P2profil, ref result2, ref FalseConnect2);
                 ConnexionJoueur(PlayerIndex.Three, anciens[2], etats[2], ref Player3, ref P3TestMemoire, ref Guest3, ref goLoadP3, ref namePlayer3, ref imagePlayer3, ref P3profil, ref result3, ref FalseConnect3);
                 ConnexionJoueur(PlayerIndex.Four, anciens[3], etats[3], ref Player4, ref P4TestMemoire, ref Guest4, ref goLoadP4, ref namePlayer4, ref imagePlayer4, ref P4profil, ref result4, ref FalseConnect4);
+            }
+            else if (DecoMU)
+            {
+                // Peripherique retire: A pour en choisir un autre, B pour continuer sans sauvegarder
+                if (MenuFont.visible && Appui(ancien, etat, Buttons.A))
+                {
+                    soundBank.PlayCue("menu");
+                    if (!MemoDevice1) P1TestMemoire = 1;
+                    if (!MemoDevice2) P2TestMemoire = 1;
+                    if (!MemoDevice3) P3TestMemoire = 1;
+                    if (!MemoDevice4) P4TestMemoire = 1;
+                    TestDevice = true;
+                }
+                else if (MenuFont.visible && Appui(ancien, etat, Buttons.B))
+                {
+                    soundBank.PlayCue("menu");
+                    if (!MemoDevice1) P1TestMemoire = 0;
+                    if (!MemoDevice2) P2TestMemoire = 0;
+                    if (!MemoDevice3) P3TestMemoire = 0;
+                    if (!MemoDevice4) P4TestMemoire = 0;
+                    MemoDevice1 = MemoDevice2 = MemoDevice3 = MemoDevice4 = true;
+                }
+                if (MemoDevice1 && MemoDevice2 && MemoDevice3 && MemoDevice4)
+                {
+                    TestDevice = false;
+                    DecoMU = false;
+                    MenuFont.visible = false;
+                }
             }
             else if (goPlay && !PauseActive && !Perdu && !DecoMU)
             {
@@ -295,6 +324,7 @@ namespace Color_I
             {
                 JoueurPerdu = (int)controllingPlayer + 1;
                 ResultatsPerdu();
+                EnregistrePartie();
                 if (maxNiveau == 11)
                     menuPerdu.sprite = menuPerduWin;
                 else if (Guide.IsTrialMode && ((changeMode == 0 && Rang.frameX == 5 - changeDifficult) || (changeMode == 1 && maxTemps >= 120)))
@@ -326,21 +356,18 @@ namespace Color_I
         // Les compteurs de la partie (PNSave*) sous les noms que l'ecran de fin affiche (max*)
         void ResultatsPerdu()
         {
-            P1SavePercentTouch = Pourcent(P1SaveTouch, P1SaveMiss);
-            P2SavePercentTouch = Pourcent(P2SaveTouch, P2SaveMiss);
-            P3SavePercentTouch = Pourcent(P3SaveTouch, P3SaveMiss);
-            P4SavePercentTouch = Pourcent(P4SaveTouch, P4SaveMiss);
-            P1SavePercentValide = Pourcent(P1SaveValide, P1SaveErreur);
-            P2SavePercentValide = Pourcent(P2SaveValide, P2SaveErreur);
-            P3SavePercentValide = Pourcent(P3SaveValide, P3SaveErreur);
-            P4SavePercentValide = Pourcent(P4SaveValide, P4SaveErreur);
-            float j = JoueurPerdu;
-            maxTouch = j == 1 ? P1SaveTouch : j == 2 ? P2SaveTouch : j == 3 ? P3SaveTouch : P4SaveTouch;
-            maxMiss = j == 1 ? P1SaveMiss : j == 2 ? P2SaveMiss : j == 3 ? P3SaveMiss : P4SaveMiss;
-            maxPercentTouch = j == 1 ? P1SavePercentTouch : j == 2 ? P2SavePercentTouch : j == 3 ? P3SavePercentTouch : P4SavePercentTouch;
-            maxValide = j == 1 ? P1SaveValide : j == 2 ? P2SaveValide : j == 3 ? P3SaveValide : P4SaveValide;
-            maxErreur = j == 1 ? P1SaveErreur : j == 2 ? P2SaveErreur : j == 3 ? P3SaveErreur : P4SaveErreur;
-            maxPercentValide = j == 1 ? P1SavePercentValide : j == 2 ? P2SavePercentValide : j == 3 ? P3SavePercentValide : P4SavePercentValide;
+            for (int j = 1; j <= 4; j++)
+            {
+                Valeur("P" + j + "SavePercentTouch", Pourcent(Valeur("P" + j + "SaveTouch"), Valeur("P" + j + "SaveMiss")));
+                Valeur("P" + j + "SavePercentValide", Pourcent(Valeur("P" + j + "SaveValide"), Valeur("P" + j + "SaveErreur")));
+            }
+            string joueur = "P" + JoueurPerdu + "Save";
+            maxTouch = Valeur(joueur + "Touch");
+            maxMiss = Valeur(joueur + "Miss");
+            maxPercentTouch = Valeur(joueur + "PercentTouch");
+            maxValide = Valeur(joueur + "Valide");
+            maxErreur = Valeur(joueur + "Erreur");
+            maxPercentValide = Valeur(joueur + "PercentValide");
             vuemaxNiveau = Math.Min(maxNiveau, 10);
             maxMinutes = (float)Math.Floor(maxTemps / 60);
             maxSecondes = maxTemps - maxMinutes * 60;
@@ -412,6 +439,8 @@ namespace Color_I
             if (player == 2 && goLoad)
             {
                 goLoad = false;
+                if (!Guide.IsTrialMode && !guest)
+                    CopieProfil((int)index + 1, true);
                 name = gamer.Gamertag;
                 image = gamer.GetProfile().GamerPicture;
                 player = 3;
@@ -453,6 +482,17 @@ namespace Color_I
         {
             Vector2[] cercle = { cercle1, cercle2, cercle3, cercle4, cercle5, cercle6, cercle7, cercle8 };
             return cercle[(int)numero];
+        }
+
+        // Les champs de chaque joueur (P1.., P2..) se lisent par leur nom
+        float Valeur(string nom)
+        {
+            return (float)typeof(Version_3).GetField(nom, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
+        }
+
+        void Valeur(string nom, float valeur)
+        {
+            typeof(Version_3).GetField(nom, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, valeur);
         }
 
         #endregion

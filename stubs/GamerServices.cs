@@ -1,7 +1,7 @@
 // Stand-in for Microsoft.Xna.Framework.GamerServices (Xbox LIVE sign-in, the Guide and the trial), which
-// MonoGame lacks. Four local profiles are signed in for good, none a guest, each with a gamertag and a blank
-// gamer picture; the storage device selector completes at once with that player's device; the copy is a
-// trial (unpaid) and only a test's own call may say otherwise.
+// MonoGame lacks. Four local profiles are signed in (a test may sign one out), none a guest, each with a
+// gamertag and a blank gamer picture; the storage device selector completes at once with that player's
+// device; the copy is a trial (unpaid) and only a test's own call may say otherwise.
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -73,6 +73,12 @@ namespace Microsoft.Xna.Framework.GamerServices
             for (int i = 0; i < 4; i++) gamers[i] = new SignedInGamer((PlayerIndex)i);
         }
         public SignedInGamer this[PlayerIndex index] { get { return gamers[(int)index]; } }
+
+        /// <summary>For a test: the gamer signs out, or (signIn) signs in again.</summary>
+        internal void SignOut(PlayerIndex index, bool signIn = false)
+        {
+            gamers[(int)index] = signIn ? new SignedInGamer(index) : null;
+        }
     }
 
     public abstract class Gamer

@@ -1,5 +1,6 @@
 // Stand-in for Microsoft.Xna.Framework.Storage (Xbox 360 storage devices), which MonoGame lacks.
-// A container is a real folder on disk, one per player and container name, under RootPath.
+// A container is a real folder on disk, one per player and container name, under RootPath. A device stays
+// connected unless a test pulls it out.
 using System;
 using System.IO;
 
@@ -9,10 +10,14 @@ namespace Microsoft.Xna.Framework.Storage
     {
         public static string RootPath = Path.Combine(AppContext.BaseDirectory, "Storage");
         readonly PlayerIndex player;
+        bool connected = true;
 
         internal StorageDevice(PlayerIndex player) { this.player = player; }
 
-        public bool IsConnected { get { return true; } }
+        public bool IsConnected { get { return connected; } }
+
+        /// <summary>For a test: the memory unit is pulled out.</summary>
+        internal void Disconnect() { connected = false; }
 
         public StorageContainer OpenContainer(string titleName)
         {

@@ -34,17 +34,17 @@ namespace Color.Tests
         // crashes in Mesa's GLX when SDL opens the display again. The games stay referenced here instead.
         static readonly List<Version_3> Games = new List<Version_3>();
 
-        public static Version_3 NewGame()
+        public static Version_3 NewGame(string root = null)
         {
-            StorageDevice.RootPath = Path.Combine(Path.GetTempPath(), "color-tests", Path.GetRandomFileName());
+            StorageDevice.RootPath = root ?? Path.Combine(Path.GetTempPath(), "color-tests", Path.GetRandomFileName());
             var game = new Version_3();
             Games.Add(game);
             return game;
         }
 
-        public static void Play(Func<Version_3, VirtualPads, IEnumerable<Step>> script)
+        public static void Play(Func<Version_3, VirtualPads, IEnumerable<Step>> script, string root = null)
         {
-            var game = NewGame();
+            var game = NewGame(root);
             var pads = new VirtualPads(game);
             game.Components.Add(pads);
             var runner = new GameRunner(game, script(game, pads));

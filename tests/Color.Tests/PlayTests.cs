@@ -40,7 +40,7 @@ namespace Color.Tests
         }
 
         // Presses the colour buttons one after another until the condition holds
-        static Step PlayUntil(VirtualPads pads, string what, System.Func<bool> done, int seconds = 60)
+        internal static Step PlayUntil(VirtualPads pads, string what, System.Func<bool> done, int seconds = 60)
         {
             string[] colours = { "A", "B", "X", "Y" };
             int next = 0;
@@ -149,6 +149,8 @@ namespace Color.Tests
                     Assert.Equal(System.Math.Floor(100 * game.Get<float>("maxValide") / game.Get<float>("maxTouch")), game.Get<float>("maxPercentValide"));
                     Assert.Equal(game.Get<float>("maxNiveau"), game.Get<float>("vuemaxNiveau"));
                     Assert.Same(game.Get<Texture2D>("menuPerduLoose"), game.Get<GameObject>("menuPerdu").sprite);
+                    Assert.True(Guide.IsTrialMode);
+                    Assert.False(System.IO.File.Exists(System.IO.Path.Combine(Microsoft.Xna.Framework.Storage.StorageDevice.RootPath, "One", "Color save", "GameData.sav")));
                 }));
                 steps.Add(Press(pads, 1, "A"));
                 steps.Add(Until("the main menu", () => game.Get<bool>("Principal") && !game.Get<bool>("Perdu") && !game.Get<bool>("goPlay")
