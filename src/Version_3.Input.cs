@@ -132,21 +132,24 @@ namespace Color_I
                         }
                         else if (changeMenuP == 1)
                         {
-                            Option = true;
+                            EntreOption();
                         }
                         else if (changeMenuP == 2)
                         {
                             HowTo = true;
                             HTPbase = true;
+                            changeHTP = 0;
                             MenuBoutA.position = cercle1;
                         }
                         else if (changeMenuP == 3)
                         {
                             Medaille = true;
+                            AfficheMedaille();
                         }
                         else if (changeMenuP == 4)
                         {
                             menuStat = true;
+                            AfficheStat();
                         }
                         else
                         {
@@ -172,11 +175,12 @@ namespace Color_I
                     else if (Appui(ancien, etat, Buttons.B))
                         StopJeu = true;
                     else if (Appui(ancien, etat, Buttons.X))
-                        Option = true;
+                        EntreOption();
                     else if (Appui(ancien, etat, Buttons.Y))
                     {
                         HowTo = true;
                         HTPbase = true;
+                        changeHTP = 0;
                         MenuBoutA.position = cercle1;
                     }
                     else
@@ -204,30 +208,41 @@ namespace Color_I
                         MenuFont.visible = false;
                     }
                 }
-                else if ((Option || HTPbase || Medaille || menuStat || Credit || OptionJeu) && Appui(ancien, etat, Buttons.B))
-                {
-                    // Retour au menu principal, ou a la pause pendant une partie
-                    Option = false;
-                    HowTo = false;
-                    HTPbase = false;
-                    Medaille = false;
-                    menuStat = false;
-                    Credit = false;
-                    OptionJeu = false;
-                    ChoixJoueur = false;
-                    if (PauseActive)
-                        Pause = true;
-                    else
-                        Principal = true;
-                    MenuBoutA.position = Cercle(changeMenuP);
-                    MenuFont.visible = false;
-                }
+                else if (Option)
+                    InputOption(ancien, etat);
+                else if (HowTo)
+                    InputHTP(ancien, etat);
+                else if (Medaille)
+                    InputMedaille(ancien, etat);
+                else if (menuStat)
+                    InputStat(ancien, etat);
+                else if ((Credit || OptionJeu) && Appui(ancien, etat, Buttons.B))
+                    RetourMenu();
             }
 
             oldState1 = etats[0];
             oldState2 = etats[1];
             oldState3 = etats[2];
             oldState4 = etats[3];
+        }
+
+        // Retour au menu principal, ou a la pause pendant une partie
+        void RetourMenu()
+        {
+            Option = false;
+            HowTo = false;
+            HTPbase = false;
+            Medaille = false;
+            menuStat = false;
+            Credit = false;
+            OptionJeu = false;
+            ChoixJoueur = false;
+            if (PauseActive)
+                Pause = true;
+            else
+                Principal = true;
+            MenuBoutA.position = Cercle(changeMenuP);
+            MenuFont.visible = false;
         }
 
         // Choix du mode, de la difficulte et du style (choixJeu: 0 mode, 1 difficulte, 2 style); A lance la partie
@@ -441,6 +456,8 @@ namespace Color_I
                 goLoad = false;
                 if (!Guide.IsTrialMode && !guest)
                     CopieProfil((int)index + 1, true);
+                effectVolume = Valeur("P" + ((int)index + 1) + "volEffect") / 10;
+                musicVolume = Valeur("P" + ((int)index + 1) + "volMusic") / 10;
                 name = gamer.Gamertag;
                 image = gamer.GetProfile().GamerPicture;
                 player = 3;
