@@ -99,11 +99,17 @@ namespace Color_I
             }
             else if (goPlay && !PauseActive && !Perdu && !DecoMU)
             {
-                // En jeu: Start met le jeu en pause
-                if (!startFont.alive && !vueLevel.alive && Appui(ancien, etat, Buttons.Start))
+                // En jeu: Start sur la manette d'un joueur de la partie met le jeu en pause
+                bool[] actifs = { activePlayer1, activePlayer2, activePlayer3, activePlayer4 };
+                for (int i = 0; i < 4; i++)
                 {
-                    soundBank.PlayCue("menu");
-                    EntrePause();
+                    if (actifs[i] && !startFont.alive && !vueLevel.alive && Appui(anciens[i], etats[i], Buttons.Start))
+                    {
+                        soundBank.PlayCue("menu");
+                        controllingPlayer = (PlayerIndex)i;
+                        EntrePause();
+                        break;
+                    }
                 }
             }
             else if (Perdu)
@@ -112,7 +118,7 @@ namespace Color_I
             }
             else if (MenuFont.visible)
             {
-                if (Principal)
+                if (Principal && !Rejoint(anciens, etats))
                 {
                     // Menu principal: le bouton A tourne sur le cercle
                     if (Horizontal(ancien, etat) != 0)
@@ -158,6 +164,24 @@ namespace Color_I
                         Principal = false;
                         MenuFont.visible = false;
                     }
+                }
+                else if (OptionJeu && ChoixJoueur)
+                {
+                    // Choix des joueurs: A sur sa manette pour jouer, B pour se retirer, Start pour continuer
+                    ChoixJoueurMulti(anciens[0], etats[0], Player1, ref MultiP1, ref NameJoueur1, namePlayer1, Connection1, ref boujImageP1, new Vector2(centre.X - 240, centre.Y - 170), baseImageP1);
+                    ChoixJoueurMulti(anciens[1], etats[1], Player2, ref MultiP2, ref NameJoueur2, namePlayer2, Connection2, ref boujImageP2, new Vector2(centre.X + 240, centre.Y - 170), baseImageP2);
+                    ChoixJoueurMulti(anciens[2], etats[2], Player3, ref MultiP3, ref NameJoueur3, namePlayer3, Connection3, ref boujImageP3, new Vector2(centre.X - 240, centre.Y + 170), baseImageP3);
+                    ChoixJoueurMulti(anciens[3], etats[3], Player4, ref MultiP4, ref NameJoueur4, namePlayer4, Connection4, ref boujImageP4, new Vector2(centre.X + 240, centre.Y + 170), baseImageP4);
+                    if (Appui(ancien, etat, Buttons.Start) && (MultiP1 || MultiP2 || MultiP3 || MultiP4))
+                    {
+                        soundBank.PlayCue("menu");
+                        ChoixJoueur = false;
+                        choixJeu = 0;
+                        AfficheOptionJeu();
+                        MenuFont.visible = false;
+                    }
+                    else if (Appui(ancien, etat, Buttons.B) && !MultiP1 && !MultiP2 && !MultiP3 && !MultiP4)
+                        RetourMenu();
                 }
                 else if (OptionJeu && !ChoixJoueur)
                 {
@@ -226,6 +250,48 @@ namespace Color_I
             oldState4 = etats[3];
         }
 
+        // Start sur une autre manette connectee au menu principal: ce joueur rejoint la session
+        bool Rejoint(GamePadState[] anciens, GamePadState[] etats)
+        {
+            float[] players = { Player1, Player2, Player3, Player4 };
+            for (int i = 0; i < 4; i++)
+            {
+                if (players[i] == 4 && etats[i].IsConnected && Appui(anciens[i], etats[i], Buttons.Start))
+                {
+                    controllingPlayer = (PlayerIndex)i;
+                    TestGamepad();
+                    Connexion = true;
+                    Principal = false;
+                    MenuFont.visible = false;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        // Un joueur de la session (PlayerN == 3) choisit de jouer (A) ou se retire (B)
+        void ChoixJoueurMulti(GamePadState ancien, GamePadState etat, float player, ref bool multi, ref string nomJeu, string name, GameObject connection,
+            ref Vector2 image, Vector2 place, Vector2 coin)
+        {
+            if (player != 3)
+                return;
+            if (!multi && Appui(ancien, etat, Buttons.A))
+            {
+                soundBank.PlayCue("menu");
+                multi = true;
+                nomJeu = name;
+                connection.Alpha = 1;
+                image = place;
+            }
+            else if (multi && Appui(ancien, etat, Buttons.B))
+            {
+                multi = false;
+                nomJeu = "";
+                connection.Alpha = 0.3f;
+                image = coin;
+            }
+        }
+
         // Retour au menu principal, ou a la pause pendant une partie
         void RetourMenu()
         {
@@ -263,15 +329,32 @@ namespace Color_I
                     changeStyle = (changeStyle + Vertical(ancien, etat) + 3) % 3;
                 AfficheOptionJeu();
             }
+            else if (Appui(ancien, etat, Buttons.B) && totalPlayer > 1)
+            {
+                ChoixJoueur = true;
+                MenuFont.visible = false;
+            }
             else if (Appui(ancien, etat, Buttons.A))
             {
                 soundBank.PlayCue("menu");
-                NbPlayer = 1;
-                multiplayer = false;
-                activePlayer1 = controllingPlayer == PlayerIndex.One;
-                activePlayer2 = controllingPlayer == PlayerIndex.Two;
-                activePlayer3 = controllingPlayer == PlayerIndex.Three;
-                activePlayer4 = controllingPlayer == PlayerIndex.Four;
+                // seul, le joueur qui a la main; a plusieurs, ceux qui ont choisi de jouer, chacun sur son couloir
+                bool seul = totalPlayer <= 1;
+                activePlayer1 = seul ? controllingPlayer == PlayerIndex.One : MultiP1;
+                activePlayer2 = seul ? controllingPlayer == PlayerIndex.Two : MultiP2;
+                activePlayer3 = seul ? controllingPlayer == PlayerIndex.Three : MultiP3;
+                activePlayer4 = seul ? controllingPlayer == PlayerIndex.Four : MultiP4;
+                string[] noms = { activePlayer1 ? namePlayer1 : null, activePlayer2 ? namePlayer2 : null, activePlayer3 ? namePlayer3 : null, activePlayer4 ? namePlayer4 : null };
+                noms = Array.FindAll(noms, nom => nom != null);
+                NbPlayer = noms.Length;
+                multiplayer = NbPlayer > 1;
+                vueMultinameP1 = NbPlayer > 0 ? noms[0] : "";
+                vueMultinameP2 = NbPlayer > 1 ? noms[1] : "";
+                vueMultinameP3 = NbPlayer > 2 ? noms[2] : "";
+                vueMultinameP4 = NbPlayer > 3 ? noms[3] : "";
+                boujImageP1 = baseImageP1;
+                boujImageP2 = baseImageP2;
+                boujImageP3 = baseImageP3;
+                boujImageP4 = baseImageP4;
                 CouleurName = Color.White;
                 AlphaName = 1;
                 OptionJeu = false;
@@ -335,9 +418,26 @@ namespace Color_I
         // Partie perdue (ou gagnee): les resultats du joueur, puis A pour le menu, X pour rejouer
         void InputPerdu(GamePadState ancien, GamePadState etat)
         {
+            float[] vies = { nbVieP1, nbVieP2, nbVieP3, nbVieP4 };
+            bool[] actifs = { activePlayer1, activePlayer2, activePlayer3, activePlayer4 };
+            if (multiplayer && testPerdu && Horizontal(ancien, etat) != 0)
+            {
+                // les resultats d'un autre joueur de la partie
+                do
+                    JoueurPerdu = (JoueurPerdu + Horizontal(ancien, etat) + 3) % 4 + 1;
+                while (!actifs[(int)JoueurPerdu - 1]);
+                ResultatsPerdu();
+            }
             if (!testPerdu)
             {
-                JoueurPerdu = (int)controllingPlayer + 1;
+                // le joueur concerne: celui qui a perdu ses vies, sinon le premier de la partie
+                JoueurPerdu = Array.FindIndex(actifs, a => a) + 1;
+                for (int i = 0; i < 4; i++)
+                    if (actifs[i] && vies[i] <= 0 && changeStyle != 1)
+                    {
+                        JoueurPerdu = i + 1;
+                        break;
+                    }
                 ResultatsPerdu();
                 EnregistrePartie();
                 if (maxNiveau == 11)
@@ -376,6 +476,12 @@ namespace Color_I
                 Valeur("P" + j + "SavePercentTouch", Pourcent(Valeur("P" + j + "SaveTouch"), Valeur("P" + j + "SaveMiss")));
                 Valeur("P" + j + "SavePercentValide", Pourcent(Valeur("P" + j + "SaveValide"), Valeur("P" + j + "SaveErreur")));
             }
+            Vector2[] coins = { baseImageP1, baseImageP2, baseImageP3, baseImageP4 };
+            string[] noms = { namePlayer1, namePlayer2, namePlayer3, namePlayer4 };
+            Vector2 coin = coins[(int)JoueurPerdu - 1];
+            VueNamePerdu = noms[(int)JoueurPerdu - 1];
+            FlechePerdu.rotation = MathHelper.ToDegrees((float)Math.Atan2(coin.Y - centre.Y, coin.X - centre.X));
+            BoujPerdu.position = coin;
             string joueur = "P" + JoueurPerdu + "Save";
             maxTouch = Valeur(joueur + "Touch");
             maxMiss = Valeur(joueur + "Miss");

@@ -1,0 +1,84 @@
+using System.Collections.Generic;
+using Color_I;
+using Xunit;
+using static Color.Tests.GameRunner;
+
+namespace Color.Tests
+{
+    public class MultiplayerTests
+    {
+        [Fact]
+        public void TwoPlayersJoinAndEachPadMovesItsOwnLane()
+        {
+            float x1 = 0, x2 = 0;
+            Play((game, pads) =>
+            {
+                var steps = ToMainMenu(game, pads);
+                steps.Add(Do("connect pad 2", () => pads.Run("connect 2")));
+                steps.Add(Until("the game sees pad 2", () => game.Get<bool>("P2connect")));
+                steps.Add(Press(pads, 2, "Start"));
+                steps.Add(Until("player 2 at the connection screen", () => game.Get<bool>("Connexion") && game.Get<float>("Player2") == 0));
+                steps.Add(Press(pads, 2, "A"));
+                steps.Add(Until("two players in the session", () => game.Get<float>("Player2") == 3 && game.Get<float>("totalPlayer") == 2
+                    && game.Get<bool>("Principal") && game.Get<GameObject>("MenuFont").visible));
+                steps.Add(Press(pads, 2, "A"));
+                steps.Add(Until("the choice of players", () => game.Get<bool>("OptionJeu") && game.Get<bool>("ChoixJoueur") && game.Get<GameObject>("MenuFont").visible));
+                steps.Add(Press(pads, 1, "A"));
+                steps.Add(Press(pads, 2, "A"));
+                steps.Add(Do("both take part", () =>
+                {
+                    Assert.True(game.Get<bool>("MultiP1") && game.Get<bool>("MultiP2"));
+                    Assert.Equal("Joueur 2", game.Get<string>("NameJoueur2"));
+                }));
+                steps.Add(Press(pads, 2, "Start"));
+                steps.Add(Until("the game settings", () => !game.Get<bool>("ChoixJoueur") && game.Get<GameObject>("MenuFont").visible));
+                steps.Add(Press(pads, 2, "A"));
+                steps.Add(Until("the countdown ends", () => game.Get<bool>("goPlay") && !game.Get<bool>("resetGame")
+                    && !game.Get<GameObject>("startFont").alive && !game.Get<GameObject>("vueLevel").alive));
+                steps.Add(Do("a two-player game", () =>
+                {
+                    Assert.Equal(2f, game.Get<float>("NbPlayer"));
+                    Assert.True(game.Get<bool>("multiplayer") && game.Get<bool>("activePlayer1") && game.Get<bool>("activePlayer2"));
+                    Assert.Equal(new[] { "Joueur 1", "Joueur 2" }, new[] { game.Get<string>("vueMultinameP1"), game.Get<string>("vueMultinameP2") });
+                    x1 = game.Get<GameObject>("Joueur1").position.X;
+                    x2 = game.Get<GameObject>("Joueur2").position.X;
+                    Assert.True(x1 < x2);
+                    pads.Run("stick 1 left -1 0");
+                }));
+                steps.Add(Frames(20));
+                steps.Add(Do("pad 1 moved lane 1 only", () =>
+                {
+                    Assert.True(game.Get<GameObject>("Joueur1").position.X < x1);
+                    Assert.Equal(x2, game.Get<GameObject>("Joueur2").position.X);
+                    pads.Run("stick 1 left 0 0");
+                    pads.Run("stick 2 left 1 0");
+                    x1 = game.Get<GameObject>("Joueur1").position.X;
+                }));
+                steps.Add(Frames(20));
+                steps.Add(Do("pad 2 moved lane 2 only", () =>
+                {
+                    Assert.True(game.Get<GameObject>("Joueur2").position.X > x2);
+                    Assert.Equal(x1, game.Get<GameObject>("Joueur1").position.X);
+                }));
+                return steps;
+            });
+        }
+
+        [Fact]
+        public void PadDisconnectedInPlayPausesTheGame()
+        {
+            Play((game, pads) =>
+            {
+                var steps = ToMainMenu(game, pads);
+                steps.AddRange(PlayTests.StartGame(game, pads, 0, 0));
+                steps.Add(Do("pad 1 disconnected", () => pads.Run("disconnect 1")));
+                steps.Add(Until("the game pauses", () => game.Get<bool>("Pause") && game.Get<bool>("PauseActive") && game.Get<bool>("Deconect"), 2));
+                steps.Add(Do("pad 1 back", () => pads.Run("connect 1")));
+                steps.Add(Until("it is seen again", () => !game.Get<bool>("Deconect") && game.Get<GameObject>("MenuFont").visible, 2));
+                steps.Add(Press(pads, 1, "A"));
+                steps.Add(Until("the game goes on", () => !game.Get<bool>("PauseActive") && !game.Get<bool>("Pause"), 2));
+                return steps;
+            });
+        }
+    }
+}
