@@ -95,9 +95,11 @@ namespace Color_I
                     TestDevice = false;
                     DecoMU = false;
                     MenuFont.visible = false;
+                    if (goPlay && !PauseActive && !Perdu)
+                        EntrePause();
                 }
             }
-            else if (goPlay && !PauseActive && !Perdu && !DecoMU)
+            else if (goPlay && !PauseActive && !Perdu)
             {
                 // En jeu: Start sur la manette d'un joueur de la partie met le jeu en pause
                 bool[] actifs = { activePlayer1, activePlayer2, activePlayer3, activePlayer4 };
