@@ -610,14 +610,19 @@ namespace Color_I
         }
 
         // Les champs de chaque joueur (P1.., P2..) se lisent par leur nom
+        static FieldInfo Champ(string nom)
+        {
+            return typeof(Version_3).GetField(nom, BindingFlags.Instance | BindingFlags.NonPublic);
+        }
+
         float Valeur(string nom)
         {
-            return (float)typeof(Version_3).GetField(nom, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
+            return (float)Champ(nom).GetValue(this);
         }
 
         void Valeur(string nom, float valeur)
         {
-            typeof(Version_3).GetField(nom, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, valeur);
+            Champ(nom).SetValue(this, valeur);
         }
 
         #endregion

@@ -122,11 +122,7 @@ namespace Color_I
             Valeur(joueur + "typeEnemis", LogoEnemis.frameX);
             Valeur(joueur + "volEffect", effectVolume * 10);
             Valeur(joueur + "volMusic", musicVolume * 10);
-            bool[] guests = { Guest1, Guest2, Guest3, Guest4 };
-            float[] memoires = { P1TestMemoire, P2TestMemoire, P3TestMemoire, P4TestMemoire };
-            Microsoft.Xna.Framework.Storage.StorageDevice[] devices = { device1, device2, device3, device4 };
-            if (!Guide.IsTrialMode && !guests[j - 1] && memoires[j - 1] == 2)
-                SauveProfil(j, devices[j - 1]);
+            SauveProfil(j, false);
             if (changeStyle == 1)
             {
                 CanonP1.couleur = new Color((float)P1OptionRed / 255, (float)P1OptionGreen / 255, (float)P1OptionBlue / 255);
@@ -276,11 +272,7 @@ namespace Color_I
 
         void AfficheStat()
         {
-            string[] styles = { "C", "Ca", "M" };
-            string[] difficultes = { "F", "N", "E", "L" };
-            string style = styles[(int)StatStyle];
-            string cle = (StatMulti == 1 ? "M" : "") + (StatMode == 1 ? "S" + style : style + difficultes[(int)StatDifficult]);
-            string[] lignes = { "Score", "Niveau", "Touch", "Miss", "PercentTouch", "Valide", "Erreur", "PercentValide", "Suite", "Mult" };
+            string cle = Cle(StatMulti == 1, StatMode, StatStyle, StatDifficult);
             string[] totaux = { "TotalPlay", "TotalTemps", "TotalTouch", "TotalMiss", "TotalPercentTouch", "TotalGood", "TotalBad", "TotalPercentGood", "TotalSuite", "TotalMult" };
             vueStatMode.frameY = (int)StatMode;
             vueStatDifficult.frameY = StatMode == 1 ? 4 : (int)StatDifficult;
@@ -293,18 +285,18 @@ namespace Color_I
             float[] players = { Player1, Player2, Player3, Player4 };
             for (int j = 1; j <= 4; j++)
             {
-                for (int i = 0; i < lignes.Length; i++)
-                    Valeur("vue" + lignes[i] + "P" + j, Valeur("P" + j + (StatMode == 2 ? totaux[i] : lignes[i] + cle)));
+                for (int i = 0; i < StatsProfil.Length; i++)
+                    Valeur("vue" + StatsProfil[i] + "P" + j, Valeur("P" + j + (StatMode == 2 ? totaux[i] : StatsProfil[i] + cle)));
                 float temps = Valeur("vueNiveauP" + j);
                 Valeur("vueHeureP" + j, StatMode == 2 ? (float)Math.Floor(temps / 3600) : 0);
                 Valeur("vueMinP" + j, (float)Math.Floor(temps % 3600 / 60));
                 Valeur("vueSecP" + j, temps % 60);
                 string vueTemps = StatMode == 2 ? Valeur("vueHeureP" + j) + " h " + Valeur("vueMinP" + j) + " ' " + Valeur("vueSecP" + j) + " ''"
                     : Valeur("vueMinP" + j) + "' " + Valeur("vueSecP" + j) + "''";
-                typeof(Version_3).GetField("vueTempsP" + j, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(this, vueTemps);
+                Champ("vueTempsP" + j).SetValue(this, vueTemps);
             }
             // le meilleur de chaque ligne parmi les joueurs de la session (le moins de rates et d'erreurs)
-            foreach (string ligne in new[] { "Score", "Niveau", "Touch", "Miss", "PercentTouch", "Valide", "Erreur", "PercentValide", "Suite", "Mult" })
+            foreach (string ligne in StatsProfil)
             {
                 float meilleur = float.NaN;
                 bool moins = ligne == "Miss" || ligne == "Erreur";
@@ -313,8 +305,7 @@ namespace Color_I
                         meilleur = Valeur("vue" + ligne + "P" + j);
                 string best = ligne == "PercentValide" ? "PercentGood" : ligne;
                 for (int j = 1; j <= 4; j++)
-                    ((GameObject)typeof(Version_3).GetField("Beststat" + best + "P" + j, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .GetValue(this)).frameX = players[j - 1] == 3 && Valeur("vue" + ligne + "P" + j) == meilleur ? 1 : 0;
+                    ((GameObject)Champ("Beststat" + best + "P" + j).GetValue(this)).frameX = players[j - 1] == 3 && Valeur("vue" + ligne + "P" + j) == meilleur ? 1 : 0;
             }
         }
 

@@ -35,7 +35,7 @@ namespace Color_I
 
         void CopieChamp(string fiche, string save, bool charge)
         {
-            FieldInfo champ = typeof(Version_3).GetField(save, BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo champ = Champ(save);
             if (charge)
                 Valeur(fiche, (int)champ.GetValue(this));
             else
@@ -43,12 +43,11 @@ namespace Color_I
         }
 
         // Cle de la partie jouee: [M multijoueur] + style C/Ca/M + difficulte F/N/E/L, ou S + style en survie
-        string ClePartie(bool multi)
+        static string Cle(bool multi, float mode, float style, float difficult)
         {
             string[] styles = { "C", "Ca", "M" };
             string[] difficultes = { "F", "N", "E", "L" };
-            string style = styles[(int)changeStyle];
-            return (multi ? "M" : "") + (changeMode == 1 ? "S" + style : style + difficultes[(int)changeDifficult]);
+            return (multi ? "M" : "") + (mode == 1 ? "S" + styles[(int)style] : styles[(int)style] + difficultes[(int)difficult]);
         }
 
         // Fin de partie: le resultat de chaque joueur de la partie va dans sa fiche, puis sa fiche est sauvegardee
@@ -56,10 +55,7 @@ namespace Color_I
         {
             float[] players = { Player1, Player2, Player3, Player4 };
             bool[] actifs = { activePlayer1, activePlayer2, activePlayer3, activePlayer4 };
-            bool[] guests = { Guest1, Guest2, Guest3, Guest4 };
-            float[] memoires = { P1TestMemoire, P2TestMemoire, P3TestMemoire, P4TestMemoire };
-            StorageDevice[] devices = { device1, device2, device3, device4 };
-            string cle = ClePartie(multiplayer);
+            string cle = Cle(multiplayer, changeMode, changeStyle, changeDifficult);
             SaveScore = true;
             for (int i = 0; i < 4; i++)
             {
@@ -87,22 +83,28 @@ namespace Color_I
                 Valeur(joueur + "TotalTemps", Valeur(joueur + "TotalTemps") + maxTotalTemps);
                 // medailles: le jeu fini en normal, expert ou legende, ou cinq minutes de survie
                 if ((changeMode == 0 && maxNiveau == 11 && changeDifficult > 0) || (changeMode == 1 && maxTemps >= 300))
-                    Valeur(joueur + "Medal" + ClePartie(false), 1);
+                    Valeur(joueur + "Medal" + Cle(false, changeMode, changeStyle, changeDifficult), 1);
 
-                if (!Guide.IsTrialMode && !guests[i] && memoires[i] == 2)
-                {
-                    NBsave++;
-                    playerSave = true;
-                    SauveProfil(i + 1, devices[i]);
-                }
+                SauveProfil(i + 1, true);
             }
             SaveScore = false;
         }
 
-        void SauveProfil(float joueur, StorageDevice deviceJoueur)
+        // La fiche du joueur (1 a 4) va dans son peripherique: jamais en demo, ni pour un invite ou sans peripherique
+        void SauveProfil(int joueur, bool finPartie)
         {
+            bool[] guests = { Guest1, Guest2, Guest3, Guest4 };
+            float[] memoires = { P1TestMemoire, P2TestMemoire, P3TestMemoire, P4TestMemoire };
+            StorageDevice[] devices = { device1, device2, device3, device4 };
+            if (Guide.IsTrialMode || guests[joueur - 1] || memoires[joueur - 1] != 2)
+                return;
+            if (finPartie)
+            {
+                NBsave++;
+                playerSave = true;
+            }
             CopieProfil(joueur, false);
-            device = deviceJoueur;
+            device = devices[joueur - 1];
             SaveGameData();
         }
 
