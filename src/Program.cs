@@ -64,7 +64,7 @@ namespace Color_I
                                                     if (changeMode == 1)
                                                     {
                                                         maxMinutes = ((float)Math.Floor((double)(maxTemps / 60)));
-                                                        maxSecondes = (maxTemps / 60 - maxMinutes) * 60;
+                                                        maxSecondes = maxTemps - maxMinutes * 60;
                                                         vueTempsJeu = maxMinutes.ToString() + "' " + maxSecondes.ToString() + "''";
                                                     }
                                                     Deconect = true;
@@ -331,7 +331,7 @@ namespace Color_I
                     if (changeMode == 1)
                     {
                         maxMinutes = ((float)Math.Floor((double)(maxTemps / 60)));
-                        maxSecondes = (maxTemps / 60 - maxMinutes) * 60;
+                        maxSecondes = maxTemps - maxMinutes * 60;
                         vueTempsJeu = maxMinutes.ToString() + "' " + maxSecondes.ToString() + "''";
                     }
                     Deconect = true;

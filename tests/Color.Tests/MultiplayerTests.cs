@@ -70,9 +70,12 @@ namespace Color.Tests
             Play((game, pads) =>
             {
                 var steps = ToMainMenu(game, pads);
-                steps.AddRange(PlayTests.StartGame(game, pads, 0, 0));
+                steps.AddRange(PlayTests.StartGame(game, pads, 1, 0));
+                steps.Add(Do("70 s of survival", () => game.Set("TestTime", 70000f)));
+                steps.Add(Until("the time is counted", () => game.Get<float>("maxTemps") == 70, 2));
                 steps.Add(Do("pad 1 disconnected", () => pads.Run("disconnect 1")));
                 steps.Add(Until("the game pauses", () => game.Get<bool>("Pause") && game.Get<bool>("PauseActive") && game.Get<bool>("Deconect"), 2));
+                steps.Add(Do("the pause shows the time", () => Assert.Equal("1' 10''", game.Get<string>("vueTempsJeu"))));
                 steps.Add(Do("pad 1 back", () => pads.Run("connect 1")));
                 steps.Add(Until("it is seen again", () => !game.Get<bool>("Deconect") && game.Get<GameObject>("MenuFont").visible, 2));
                 steps.Add(Press(pads, 1, "A"));
