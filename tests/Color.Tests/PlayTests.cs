@@ -148,6 +148,7 @@ namespace Color.Tests
                     Assert.True(game.Get<float>("maxErreur") > 0);
                     Assert.Equal(game.Get<float>("P1SaveMiss"), game.Get<float>("P1TotalMiss"));
                     Assert.Equal(game.Get<float>("P1SaveErreur"), game.Get<float>("P1TotalBad"));
+                    Assert.Equal(System.Math.Floor(100 * game.Get<float>("P1TotalTouch") / (game.Get<float>("P1TotalTouch") + game.Get<float>("P1TotalMiss"))), game.Get<float>("P1TotalPercentTouch"));
                     Assert.Equal(System.Math.Floor(100 * game.Get<float>("P1TotalGood") / (game.Get<float>("P1TotalGood") + game.Get<float>("P1TotalBad"))), game.Get<float>("P1TotalPercentGood"));
                     Assert.Equal(System.Math.Floor(100 * game.Get<float>("maxValide") / game.Get<float>("maxTouch")), game.Get<float>("maxPercentValide"));
                     Assert.Equal(game.Get<float>("maxNiveau"), game.Get<float>("vuemaxNiveau"));
