@@ -260,8 +260,11 @@ namespace Color_I
             {
                 if (players[i] == 4 && etats[i].IsConnected && Appui(anciens[i], etats[i], Buttons.Start))
                 {
+                    // la main ne passe a ce joueur qu'une fois entre dans la session (ConnexionJoueur)
+                    PlayerIndex main = controllingPlayer;
                     controllingPlayer = (PlayerIndex)i;
                     TestGamepad();
+                    controllingPlayer = main;
                     Connexion = true;
                     Principal = false;
                     MenuFont.visible = false;
@@ -336,6 +339,8 @@ namespace Color_I
                 ChoixJoueur = true;
                 MenuFont.visible = false;
             }
+            else if (Appui(ancien, etat, Buttons.B))
+                RetourMenu();
             else if (Appui(ancien, etat, Buttons.A))
             {
                 soundBank.PlayCue("menu");
@@ -569,6 +574,7 @@ namespace Color_I
                 name = gamer.Gamertag;
                 image = gamer.GetProfile().GamerPicture;
                 player = 3;
+                controllingPlayer = index;
                 totalPlayer++;
                 StartJeu = true;
                 PlayerProfil = true;

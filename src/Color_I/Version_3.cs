@@ -434,7 +434,7 @@ namespace Color_I
                         {
                             Boulet.position += Boulet.velocity * (10f / SlowPause);
 
-                            if (BonusAleat.position.X + 60 >= Boulet.position.X && BonusAleat.position.X <= Boulet.position.X && BonusAleat.position.Y + 60 >= Boulet.position.Y && BonusAleat.position.Y <= Boulet.position.Y)
+                            if (BonusAleat.alive && BonusAleat.position.X + 60 >= Boulet.position.X && BonusAleat.position.X <= Boulet.position.X && BonusAleat.position.Y + 60 >= Boulet.position.Y && BonusAleat.position.Y <= Boulet.position.Y)
                             {
                                 if (Boulet.joueur == 1)
                                 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Color_I;
+using Color_I.Pads;
 using Xunit;
 using static Color.Tests.GameRunner;
 
@@ -7,31 +8,45 @@ namespace Color.Tests
 {
     public class MultiplayerTests
     {
+        // Player 1 at the main menu, then pad 2 connected and at the connection screen
+        static List<Step> Pad2Joins(Version_3 game, VirtualPads pads)
+        {
+            var steps = ToMainMenu(game, pads);
+            steps.Add(Do("connect pad 2", () => pads.Run("connect 2")));
+            steps.Add(Until("the game sees pad 2", () => game.Get<bool>("P2connect")));
+            steps.Add(Press(pads, 2, "Start"));
+            steps.Add(Until("player 2 at the connection screen", () => game.Get<bool>("Connexion") && game.Get<float>("Player2") == 0));
+            return steps;
+        }
+
+        // Two players in the session, both taking part, at the game settings
+        static List<Step> TwoPlayerSettings(Version_3 game, VirtualPads pads)
+        {
+            var steps = Pad2Joins(game, pads);
+            steps.Add(Press(pads, 2, "A"));
+            steps.Add(Until("two players in the session", () => game.Get<float>("Player2") == 3 && game.Get<float>("totalPlayer") == 2
+                && game.Get<bool>("Principal") && game.Get<GameObject>("MenuFont").visible));
+            steps.Add(Press(pads, 2, "A"));
+            steps.Add(Until("the choice of players", () => game.Get<bool>("OptionJeu") && game.Get<bool>("ChoixJoueur") && game.Get<GameObject>("MenuFont").visible));
+            steps.Add(Press(pads, 1, "A"));
+            steps.Add(Press(pads, 2, "A"));
+            steps.Add(Do("both take part", () =>
+            {
+                Assert.True(game.Get<bool>("MultiP1") && game.Get<bool>("MultiP2"));
+                Assert.Equal("Joueur 2", game.Get<string>("NameJoueur2"));
+            }));
+            steps.Add(Press(pads, 2, "Start"));
+            steps.Add(Until("the game settings", () => !game.Get<bool>("ChoixJoueur") && game.Get<GameObject>("MenuFont").visible));
+            return steps;
+        }
+
         [Fact]
         public void TwoPlayersJoinAndEachPadMovesItsOwnLane()
         {
             float x1 = 0, x2 = 0;
             Play((game, pads) =>
             {
-                var steps = ToMainMenu(game, pads);
-                steps.Add(Do("connect pad 2", () => pads.Run("connect 2")));
-                steps.Add(Until("the game sees pad 2", () => game.Get<bool>("P2connect")));
-                steps.Add(Press(pads, 2, "Start"));
-                steps.Add(Until("player 2 at the connection screen", () => game.Get<bool>("Connexion") && game.Get<float>("Player2") == 0));
-                steps.Add(Press(pads, 2, "A"));
-                steps.Add(Until("two players in the session", () => game.Get<float>("Player2") == 3 && game.Get<float>("totalPlayer") == 2
-                    && game.Get<bool>("Principal") && game.Get<GameObject>("MenuFont").visible));
-                steps.Add(Press(pads, 2, "A"));
-                steps.Add(Until("the choice of players", () => game.Get<bool>("OptionJeu") && game.Get<bool>("ChoixJoueur") && game.Get<GameObject>("MenuFont").visible));
-                steps.Add(Press(pads, 1, "A"));
-                steps.Add(Press(pads, 2, "A"));
-                steps.Add(Do("both take part", () =>
-                {
-                    Assert.True(game.Get<bool>("MultiP1") && game.Get<bool>("MultiP2"));
-                    Assert.Equal("Joueur 2", game.Get<string>("NameJoueur2"));
-                }));
-                steps.Add(Press(pads, 2, "Start"));
-                steps.Add(Until("the game settings", () => !game.Get<bool>("ChoixJoueur") && game.Get<GameObject>("MenuFont").visible));
+                var steps = TwoPlayerSettings(game, pads);
                 steps.Add(Press(pads, 2, "A"));
                 steps.Add(Until("the countdown ends", () => game.Get<bool>("goPlay") && !game.Get<bool>("resetGame")
                     && !game.Get<GameObject>("startFont").alive && !game.Get<GameObject>("vueLevel").alive));
@@ -59,6 +74,60 @@ namespace Color.Tests
                 {
                     Assert.True(game.Get<GameObject>("Joueur2").position.X > x2);
                     Assert.Equal(x1, game.Get<GameObject>("Joueur1").position.X);
+                }));
+                return steps;
+            });
+        }
+
+        // In a survival game for two, the shots of the shooting bonus go to each lane in turn, and a life won is won
+        // by the lanes that are short of one, none going past ten
+        [Fact]
+        public void TwoPlayersShareTheSurvivalBonuses()
+        {
+            var tireurs = new HashSet<float>();
+            Play((game, pads) =>
+            {
+                var steps = TwoPlayerSettings(game, pads);
+                steps.Add(Press(pads, 2, "Up"));
+                steps.Add(Press(pads, 2, "A"));
+                steps.Add(Until("the countdown ends", () => game.Get<bool>("goPlay") && !game.Get<bool>("resetGame") && !game.Get<GameObject>("startFont").alive));
+                steps.Add(Do("the shooting bonus, and a life due with player 2 short of five", () =>
+                {
+                    Assert.Equal(1f, game.Get<float>("changeMode"));
+                    game.Set("okTire", true);
+                    game.Set("nbVieP2", 5f);
+                    game.Set("Revie", 15f);
+                }));
+                steps.Add(Until("both lanes have shot", () =>
+                {
+                    foreach (GameObject tire in game.Get<GameObject[]>("multiTire"))
+                        if (tire.alive)
+                            tireurs.Add(tire.joueur);
+                    return tireurs.Count == 2;
+                }, 2));
+                steps.Add(Do("one life for player 2 only", () =>
+                {
+                    Assert.Equal(new[] { 10f, 6f }, new[] { game.Get<float>("nbVieP1"), game.Get<float>("nbVieP2") });
+                    Assert.Equal(9, game.Get<GameObject>("Joueur1").frameY);
+                }));
+                return steps;
+            });
+        }
+
+        // Start on pad 2 at the main menu, then B: the menus stay with player 1, whose solo game it is
+        [Fact]
+        public void AJoinCancelledLeavesTheMenusToThePlayer()
+        {
+            Play((game, pads) =>
+            {
+                var steps = Pad2Joins(game, pads);
+                steps.Add(Press(pads, 2, "B"));
+                steps.Add(Until("the main menu", () => game.Get<bool>("Principal") && game.Get<float>("Player2") == 4 && game.Get<GameObject>("MenuFont").visible));
+                steps.AddRange(PlayTests.StartGame(game, pads, 0, 0));
+                steps.Add(Do("player 1's game", () =>
+                {
+                    Assert.True(game.Get<bool>("activePlayer1") && !game.Get<bool>("activePlayer2"));
+                    Assert.Equal("Joueur 1", game.Get<string>("vueMultinameP1"));
                 }));
                 return steps;
             });

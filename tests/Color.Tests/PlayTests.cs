@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Color_I;
 using Color_I.Pads;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Xunit;
@@ -80,6 +81,54 @@ namespace Color.Tests
 
         [Fact]
         public void MemoireRuns() { StyleRunsItsOwnGame(2); }
+
+        [Fact]
+        public void BInTheGameSettingsGoesBackToTheMainMenu()
+        {
+            Play((game, pads) =>
+            {
+                var steps = ToMainMenu(game, pads);
+                steps.Add(Press(pads, 1, "A"));
+                steps.Add(Until("the game settings", () => game.Get<bool>("OptionJeu") && game.Get<GameObject>("MenuFont").visible));
+                steps.Add(Press(pads, 1, "B"));
+                steps.Add(Until("the main menu", () => game.Get<bool>("Principal") && !game.Get<bool>("OptionJeu") && game.Get<GameObject>("MenuFont").visible, 3));
+                return steps;
+            });
+        }
+
+        // A canon ball that crosses the bonus counts once if the bonus is there to be taken, and not at all where it was
+        [Fact]
+        public void CanonBallCountsOnceOnALiveBonus()
+        {
+            Play((game, pads) =>
+            {
+                var steps = ToMainMenu(game, pads);
+                steps.AddRange(StartGame(game, pads, 1, 1));
+                foreach (bool vivant in new[] { false, true })
+                {
+                    steps.Add(Do("a bonus in the canon's line", () =>
+                    {
+                        float rotation = game.Get<GameObject>("CanonP1").rotation;
+                        var bonus = game.Get<GameObject>("BonusAleat");
+                        bonus.position = game.Get<Vector2>("centre") + new Vector2(-(float)System.Math.Sin(rotation), (float)System.Math.Cos(rotation)) * 100 - new Vector2(30, 30);
+                        bonus.velocity = Vector2.Zero;
+                        bonus.vie = 350;
+                        bonus.color = 7;
+                        bonus.alive = vivant;
+                    }));
+                    steps.Add(Press(pads, 1, "A"));
+                    steps.Add(Frames(15));
+                    steps.Add(Do(vivant ? "counted once and taken" : "not counted", () =>
+                    {
+                        Assert.Equal(vivant ? 2f : 1f, game.Get<float>("P1SavePlay"));
+                        Assert.Equal(vivant ? 1f : 0f, game.Get<float>("P1SaveTouch"));
+                        Assert.Equal(vivant ? 1f : 0f, game.Get<float>("P1SaveValide"));
+                        Assert.Equal(vivant ? 2f : 1f, game.Get<float>("multBonus"));
+                    }));
+                }
+                return steps;
+            });
+        }
 
         [Fact]
         public void SurvivalCountsItsTime()

@@ -123,7 +123,6 @@ namespace Color_I
                                 singleTire.position.X = Joueur1.position.X;
                                 singleTire.position.Y = Joueur1.position.Y;
                                 singleTire.joueur = 1;
-                                tireMultiple = 1;
                                 singleTire.alive = true;
                                 newTire = false;
                             }
@@ -132,7 +131,6 @@ namespace Color_I
                                 singleTire.position.X = Joueur2.position.X;
                                 singleTire.position.Y = Joueur2.position.Y;
                                 singleTire.joueur = 2;
-                                tireMultiple = 2;
                                 singleTire.alive = true;
                                 newTire = false;
                             }
@@ -141,7 +139,6 @@ namespace Color_I
                                 singleTire.position.X = Joueur3.position.X;
                                 singleTire.position.Y = Joueur3.position.Y;
                                 singleTire.joueur = 3;
-                                tireMultiple = 3;
                                 singleTire.alive = true;
                                 newTire = false;
                             }
@@ -150,7 +147,6 @@ namespace Color_I
                                 singleTire.position.X = Joueur4.position.X;
                                 singleTire.position.Y = Joueur4.position.Y;
                                 singleTire.joueur = 4;
-                                tireMultiple = 0;
                                 singleTire.alive = true;
                                 newTire = false;
                             }

@@ -454,10 +454,10 @@ namespace Color_I{
 						if ((this.nbVieP1 < 10f || this.nbVieP2 < 10f || this.nbVieP3 < 10f || this.nbVieP4 < 10f) && this.Revie >= 15f)
 						{
 							this.soundBank.PlayCue("viesup");
-							this.nbVieP1 += 1f;
-							this.nbVieP2 += 1f;
-							this.nbVieP3 += 1f;
-							this.nbVieP4 += 1f;
+							if (this.nbVieP1 < 10f) this.nbVieP1 += 1f;
+							if (this.nbVieP2 < 10f) this.nbVieP2 += 1f;
+							if (this.nbVieP3 < 10f) this.nbVieP3 += 1f;
+							if (this.nbVieP4 < 10f) this.nbVieP4 += 1f;
 							this.Revie = 0f;
 						}
 					}
