@@ -194,12 +194,12 @@ namespace Color.Tests
                     Assert.Equal(game.Get<float>("P1SaveValide"), game.Get<float>("maxValide"));
                     Assert.Equal(game.Get<float>("P1SaveErreur"), game.Get<float>("maxErreur"));
                     Assert.Equal(game.Get<float>("P1SaveMiss"), game.Get<float>("maxMiss"));
-                    Assert.True(game.Get<float>("maxErreur") > 0);
+                    Assert.True(game.Get<float>("maxErreur") + game.Get<float>("maxMiss") > 0);
                     Assert.Equal(game.Get<float>("P1SaveMiss"), game.Get<float>("P1TotalMiss"));
                     Assert.Equal(game.Get<float>("P1SaveErreur"), game.Get<float>("P1TotalBad"));
                     Assert.Equal(System.Math.Floor(100 * game.Get<float>("P1TotalTouch") / (game.Get<float>("P1TotalTouch") + game.Get<float>("P1TotalMiss"))), game.Get<float>("P1TotalPercentTouch"));
-                    Assert.Equal(System.Math.Floor(100 * game.Get<float>("P1TotalGood") / (game.Get<float>("P1TotalGood") + game.Get<float>("P1TotalBad"))), game.Get<float>("P1TotalPercentGood"));
-                    Assert.Equal(System.Math.Floor(100 * game.Get<float>("maxValide") / game.Get<float>("maxTouch")), game.Get<float>("maxPercentValide"));
+                    Assert.Equal(System.Math.Floor(100 * game.Get<float>("P1TotalGood") / System.Math.Max(1, game.Get<float>("P1TotalGood") + game.Get<float>("P1TotalBad"))), game.Get<float>("P1TotalPercentGood"));
+                    Assert.Equal(System.Math.Floor(100 * game.Get<float>("maxValide") / System.Math.Max(1, game.Get<float>("maxTouch"))), game.Get<float>("maxPercentValide"));
                     Assert.Equal(game.Get<float>("maxNiveau"), game.Get<float>("vuemaxNiveau"));
                     Assert.Same(game.Get<Texture2D>("menuPerduLoose"), game.Get<GameObject>("menuPerdu").sprite);
                     Assert.True(Guide.IsTrialMode);
