@@ -98,6 +98,12 @@ namespace Color.Tests
                     game.Set("nbVieP2", 5f);
                     game.Set("Revie", 15f);
                 }));
+                steps.Add(Frames(1));
+                steps.Add(Do("one life for player 2 only", () =>
+                {
+                    Assert.Equal(new[] { 10f, 6f }, new[] { game.Get<float>("nbVieP1"), game.Get<float>("nbVieP2") });
+                    Assert.Equal(9, game.Get<GameObject>("Joueur1").frameY);
+                }));
                 steps.Add(Until("both lanes have shot", () =>
                 {
                     foreach (GameObject tire in game.Get<GameObject[]>("multiTire"))
@@ -105,11 +111,6 @@ namespace Color.Tests
                             tireurs.Add(tire.joueur);
                     return tireurs.Count == 2;
                 }, 2));
-                steps.Add(Do("one life for player 2 only", () =>
-                {
-                    Assert.Equal(new[] { 10f, 6f }, new[] { game.Get<float>("nbVieP1"), game.Get<float>("nbVieP2") });
-                    Assert.Equal(9, game.Get<GameObject>("Joueur1").frameY);
-                }));
                 return steps;
             });
         }
