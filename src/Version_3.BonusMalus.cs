@@ -537,7 +537,7 @@ namespace Color_I
                 if (MalusAleat.temps <= 0)
                 {
                     MalusAleat.position = new Vector2(-100, -100);
-                    creaMalus = maxStarfont + random.Next(maxStarfont);
+                    creaMalus = 1000 + random.Next(1000);
                     MalusAleat.alive = false;
                 }
                 else
@@ -620,7 +620,7 @@ namespace Color_I
 
                     multi.text = "*";
                     multi.couleur = exploColor;
-                    multi.Alpha = 100 - random.Next(maxOndes);
+                    multi.Alpha = 100 - random.Next(50);
 
                     if (timeexplo <= 0 && !vueLevel.alive)
                     {
@@ -970,8 +970,8 @@ namespace Color_I
                             ond.couleur = new Color(255, 220, 000);
                         }
 
-                        ond.position.X = centre.X + (random.Next(maxBoulet) - random.Next(maxBoulet));
-                        ond.position.Y = centre.Y + (random.Next(maxBoulet) - random.Next(maxBoulet));
+                        ond.position.X = centre.X + (random.Next(200) - random.Next(200));
+                        ond.position.Y = centre.Y + (random.Next(200) - random.Next(200));
                         ond.scale = new Vector2(1.5f + random.Next(4)) / 10;
 
                         ond.vie = 30 + (random.Next(20) - random.Next(20));

@@ -18,7 +18,7 @@ namespace Color_I
             ///Chargement arriere plan
             graphics.GraphicsDevice.Clear(Color.Black);
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-            spriteBatch.Draw(arrierePlan.sprite, centre, null, new Color(new Vector4((float)((arrierePlan.Red) / 255f), (float)((arrierePlan.Green) / 255f), (float)((arrierePlan.Blue) / 255f), 1)), 0, new Vector2(arrierePlan.sprite.Width / 2, arrierePlan.sprite.Height / 2), 1, SpriteEffects.None, 0);
+            spriteBatch.Draw(arrierePlan.sprite, centre, null, new Color(new Vector4(arrierePlan.Red / 255f, arrierePlan.Green / 255f, arrierePlan.Blue / 255f, 1)), 0, new Vector2(arrierePlan.sprite.Width / 2, arrierePlan.sprite.Height / 2), 1, SpriteEffects.None, 0);
 
             //Chargement du jeu
             if (ColorLoading == false)
@@ -40,7 +40,7 @@ namespace Color_I
                         if (BgStar.alive == true)
                         {
                             //Affichage
-                            spriteBatch.Draw(BgStar.sprite, BgStar.position, null, new Color(new Vector4((float)((arrierePlan.Red) / 255f), (float)((arrierePlan.Green) / 255f), (float)((arrierePlan.Blue) / 255f), BgStar.Alpha)), 0, new Vector2(15, 15), BgStar.scale * 4, SpriteEffects.None, 0);
+                            spriteBatch.Draw(BgStar.sprite, BgStar.position, null, new Color(new Vector4(arrierePlan.Red / 255f, arrierePlan.Green / 255f, arrierePlan.Blue / 255f, BgStar.Alpha)), 0, new Vector2(15, 15), BgStar.scale * 4, SpriteEffects.None, 0);
                         }
                     }
 
@@ -50,7 +50,7 @@ namespace Color_I
                         if ((StarBase.alive == true) && (NbStarFont > 2))
                         {
                             //Affichage
-                            spriteBatch.Draw(StarBase.sprite, StarBase.position, null, new Color(new Vector4((float)((StarBase.Red) / 255f), (float)((StarBase.Green) / 255f), (float)((StarBase.Blue) / 255f), (StarBase.Alpha / 100 * AlphaStar))), 0, new Vector2(15, 15), StarBase.scale * 1.1f, SpriteEffects.None, 0);
+                            spriteBatch.Draw(StarBase.sprite, StarBase.position, null, new Color(new Vector4(StarBase.Red / 255f, StarBase.Green / 255f, StarBase.Blue / 255f, (StarBase.Alpha / 100 * AlphaStar))), 0, new Vector2(15, 15), StarBase.scale * 1.1f, SpriteEffects.None, 0);
                         }
                     }
 
@@ -75,7 +75,7 @@ namespace Color_I
                                     //Affichage des Vues
                                     if (vueLevel.alive == true)
                                     {
-                                        Rectangle blockVueLevel = new Rectangle(0, vueLevel.frameY * maxEnemis, 370, maxEnemis);
+                                        Rectangle blockVueLevel = new Rectangle(0, vueLevel.frameY * 70, 370, 70);
                                         spriteBatch.Draw(vueLevel.sprite, vueLevel.position, blockVueLevel, Color.White);
                                     }
 
@@ -459,11 +459,11 @@ namespace Color_I
                                         spriteBatch.Draw(vueJeuMode.sprite, new Vector2(centre.X - 80, centre.Y + 68), blockVueMode, new Color(Color.White, optionjeuMode.Alpha * MenuFont.Alpha), 0, new Vector2(vueJeuMode.sprite.Width / 2, 27.5f), 0.6f, SpriteEffects.None, 0);
 
                                         //Difficultée
-                                        Rectangle blockVueDifficult = new Rectangle(0, vueJeuDifficult.frameY * 55, maxBoulet, 55);
+                                        Rectangle blockVueDifficult = new Rectangle(0, vueJeuDifficult.frameY * 55, 200, 55);
                                         spriteBatch.Draw(vueJeuDifficult.sprite, new Vector2(centre.X + 1, centre.Y + 25), blockVueDifficult, new Color(Color.White, optionjeuDifficult.Alpha * MenuFont.Alpha), 0, new Vector2(vueJeuDifficult.sprite.Width / 2, 27.5f), 0.6f, SpriteEffects.None, 0);
 
                                         //Style
-                                        Rectangle blockVueStyle = new Rectangle(0, vueJeuStyle.frameY * 55, maxBoulet, 55);
+                                        Rectangle blockVueStyle = new Rectangle(0, vueJeuStyle.frameY * 55, 200, 55);
                                         spriteBatch.Draw(vueJeuStyle.sprite, new Vector2(centre.X + 80, centre.Y + 68), blockVueStyle, new Color(Color.White, optionjeuStyle.Alpha * MenuFont.Alpha), 0, new Vector2(vueJeuStyle.sprite.Width / 2, 27.5f), 0.6f, SpriteEffects.None, 0);
                                     }
                                 }
@@ -610,15 +610,15 @@ namespace Color_I
                                 spriteBatch.Draw(tableauNiveau.sprite, MenuFont.position, null, new Color(Color.White, MenuFont.Alpha), 0, new Vector2(tableauNiveau.sprite.Width / 2, tableauNiveau.sprite.Height / 2), 1, SpriteEffects.None, 0);
 
                                 //Affichage des difficultés stat
-                                Rectangle blockStatVueDifficult = new Rectangle(0, vueStatDifficult.frameY * 55, maxBoulet, 55);
+                                Rectangle blockStatVueDifficult = new Rectangle(0, vueStatDifficult.frameY * 55, 200, 55);
                                 spriteBatch.Draw(vueStatDifficult.sprite, new Vector2(MenuFont.position.X - MenuFont.sprite.Width / 2 +85, MenuFont.position.Y - MenuFont.sprite.Height / 2 + 35), blockStatVueDifficult, new Color(Color.White, MenuFont.Alpha), 0, new Vector2(vueStatDifficult.sprite.Width / 2, 0), 0.75f, SpriteEffects.None, 0);
 
                                 //Affichage des multi stat
-                                Rectangle blockStatVueMulti = new Rectangle(0, vueStatMulti.frameY * 55, maxTire, 55);
+                                Rectangle blockStatVueMulti = new Rectangle(0, vueStatMulti.frameY * 55, 150, 55);
                                 spriteBatch.Draw(vueStatMulti.sprite, new Vector2(MenuFont.position.X - MenuFont.sprite.Width / 2 + 785, MenuFont.position.Y - MenuFont.sprite.Height / 2 + 7), blockStatVueMulti, new Color(Color.White, MenuFont.Alpha), 0, new Vector2(vueStatMulti.sprite.Width / 2, 0), 1, SpriteEffects.None, 0);
 
                                 //Affichage des style stat
-                                Rectangle blockStatVueStyle = new Rectangle(0, vueStatStyle.frameY * 55, maxBoulet, 55);
+                                Rectangle blockStatVueStyle = new Rectangle(0, vueStatStyle.frameY * 55, 200, 55);
                                 spriteBatch.Draw(vueStatStyle.sprite, new Vector2(MenuFont.position.X - MenuFont.sprite.Width / 2 + 535, MenuFont.position.Y - MenuFont.sprite.Height / 2 + 6), blockStatVueStyle, new Color(Color.White, MenuFont.Alpha), 0, new Vector2(vueStatStyle.sprite.Width / 2, 0), 1, SpriteEffects.None, 0);
                             }
 

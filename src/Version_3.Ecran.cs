@@ -49,14 +49,14 @@ namespace Color_I{
 				{
 					if (!this.Perdu)
 					{
-						if (this.TotalStarFont < 20f + (float)Math.Floor((double)this.NBCouleur))
+						if (this.TotalStarFont < 20f + (float)Math.Floor(this.NBCouleur))
 						{
 							this.TotalStarFont += 1f;
 						}
 					}
-					else if (this.Perdu && !this.SaveScore && this.tempsPerdu <= 0f && this.TotalStarFont < 20f + (float)Math.Floor((double)this.NBCouleur))
+					else if (this.Perdu && !this.SaveScore && this.tempsPerdu <= 0f && this.TotalStarFont < 20f + (float)Math.Floor(this.NBCouleur))
 					{
-						this.TotalStarFont += 1f + ((float)Math.Floor((double)this.NBCouleur) - this.TotalStarFont) / 200f;
+						this.TotalStarFont += 1f + ((float)Math.Floor(this.NBCouleur) - this.TotalStarFont) / 200f;
 					}
 				}
 			}
@@ -102,7 +102,7 @@ namespace Color_I{
 							{
 								if (this.NbPlayer >= 1f)
 								{
-									gameObject2.player = (float)(1 + this.random.Next(4));
+									gameObject2.player = 1 + this.random.Next(4);
 									if (this.Option)
 									{
 										this.starfontRed = this.OptionRed;
@@ -142,22 +142,22 @@ namespace Color_I{
 								}
 								if ((this.NbPlayer >= 1f && ((gameObject2.player == 1f && this.activePlayer1) || (gameObject2.player == 2f && this.activePlayer2) || (gameObject2.player == 3f && this.activePlayer3) || (gameObject2.player == 4f && this.activePlayer4))) || this.NbPlayer == 0f)
 								{
-									gameObject2.difX = gameObject2.viteX + (float)(this.random.Next(30) - this.random.Next(30));
-									gameObject2.difY = gameObject2.viteY + (float)(this.random.Next(30) - this.random.Next(30));
-									gameObject2.taille = (float)(1 + this.random.Next(7));
-									gameObject2.Red = this.starfontRed + (float)(this.random.Next(10) - this.random.Next(10));
-									gameObject2.Green = this.starfontGreen + (float)(this.random.Next(10) - this.random.Next(10));
-									gameObject2.Blue = this.starfontBlue + (float)(this.random.Next(10) - this.random.Next(10));
+									gameObject2.difX = gameObject2.viteX + (this.random.Next(30) - this.random.Next(30));
+									gameObject2.difY = gameObject2.viteY + (this.random.Next(30) - this.random.Next(30));
+									gameObject2.taille = 1 + this.random.Next(7);
+									gameObject2.Red = this.starfontRed + (this.random.Next(10) - this.random.Next(10));
+									gameObject2.Green = this.starfontGreen + (this.random.Next(10) - this.random.Next(10));
+									gameObject2.Blue = this.starfontBlue + (this.random.Next(10) - this.random.Next(10));
 									gameObject2.enjeu = false;
 									if ((!this.Option && !this.HowTo && !this.Credit) || this.boujOption)
 									{
-										gameObject2.Alpha = (float)(90 - this.random.Next(maxOndes));
+										gameObject2.Alpha = 90 - this.random.Next(50);
 									}
-									gameObject2.temps = (float)this.random.Next(40);
+									gameObject2.temps = this.random.Next(40);
 								}
 								else
 								{
-									gameObject2.player = (float)(1 + this.random.Next(4));
+									gameObject2.player = 1 + this.random.Next(4);
 								}
 							}
 							else
@@ -175,7 +175,7 @@ namespace Color_I{
 					{
 						if (this.NbPlayer >= 1f)
 						{
-							gameObject2.player = (float)(1 + this.random.Next(4));
+							gameObject2.player = 1 + this.random.Next(4);
 							if (gameObject2.player == 1f && this.activePlayer1)
 							{
 								this.starfontRed = this.P1OptionRed;
@@ -211,15 +211,15 @@ namespace Color_I{
 						{
 							if (!this.Perdu)
 							{
-								gameObject2.type = (float)this.random.Next(2);
+								gameObject2.type = this.random.Next(2);
 								if (this.totalStarD > this.totalStarG)
 								{
-									gameObject2.viteX = (float)this.random.Next((int)this.barreG.position.X);
+									gameObject2.viteX = this.random.Next((int)this.barreG.position.X);
 									this.totalStarG += 1f;
 								}
 								else
 								{
-									gameObject2.viteX = this.barreD.position.X + (float)this.random.Next(this.graphics.PreferredBackBufferWidth - (int)this.barreD.position.X);
+									gameObject2.viteX = this.barreD.position.X + this.random.Next(this.graphics.PreferredBackBufferWidth - (int)this.barreD.position.X);
 									this.totalStarD += 1f;
 								}
 								if (this.contactJoueur == 1f)
@@ -248,32 +248,32 @@ namespace Color_I{
 								}
 								else
 								{
-									gameObject2.position.X = (float)(this.graphics.PreferredBackBufferWidth / 2);
-									gameObject2.position.Y = (float)(this.graphics.PreferredBackBufferHeight / 2);
+									gameObject2.position.X = this.graphics.PreferredBackBufferWidth / 2;
+									gameObject2.position.Y = this.graphics.PreferredBackBufferHeight / 2;
 								}
 							}
 							else
 							{
-								gameObject2.position.X = (float)(this.graphics.PreferredBackBufferWidth / 2);
-								gameObject2.position.Y = (float)(this.graphics.PreferredBackBufferHeight / 2);
-								gameObject2.viteX = (float)this.random.Next(this.graphics.PreferredBackBufferWidth);
+								gameObject2.position.X = this.graphics.PreferredBackBufferWidth / 2;
+								gameObject2.position.Y = this.graphics.PreferredBackBufferHeight / 2;
+								gameObject2.viteX = this.random.Next(this.graphics.PreferredBackBufferWidth);
 							}
-							gameObject2.viteY = (float)this.random.Next(this.graphics.PreferredBackBufferHeight);
-							gameObject2.difX = gameObject2.viteX + (float)(this.random.Next(30) - this.random.Next(30));
-							gameObject2.difY = gameObject2.viteY + (float)(this.random.Next(30) - this.random.Next(30));
-							gameObject2.vitesse = (float)(5 + this.random.Next(5));
-							gameObject2.taille = (float)(1 + this.random.Next(6));
+							gameObject2.viteY = this.random.Next(this.graphics.PreferredBackBufferHeight);
+							gameObject2.difX = gameObject2.viteX + (this.random.Next(30) - this.random.Next(30));
+							gameObject2.difY = gameObject2.viteY + (this.random.Next(30) - this.random.Next(30));
+							gameObject2.vitesse = 5 + this.random.Next(5);
+							gameObject2.taille = 1 + this.random.Next(6);
 							gameObject2.scale = new Vector2(0.9f - gameObject2.taille / 10f);
-							gameObject2.Red = this.starfontRed + (float)(this.random.Next(10) - this.random.Next(10));
-							gameObject2.Green = this.starfontGreen + (float)(this.random.Next(10) - this.random.Next(10));
-							gameObject2.Blue = this.starfontBlue + (float)(this.random.Next(10) - this.random.Next(10));
+							gameObject2.Red = this.starfontRed + (this.random.Next(10) - this.random.Next(10));
+							gameObject2.Green = this.starfontGreen + (this.random.Next(10) - this.random.Next(10));
+							gameObject2.Blue = this.starfontBlue + (this.random.Next(10) - this.random.Next(10));
 							if (this.PauseActive && this.Option && this.changeOption != 2f && this.changeOption != 3f && this.changeOption != 4f)
 							{
 								gameObject2.Alpha = 30f;
 							}
 							else
 							{
-								gameObject2.Alpha = (float)(100 - this.random.Next(maxOndes));
+								gameObject2.Alpha = 100 - this.random.Next(50);
 							}
 							gameObject2.enjeu = true;
 							gameObject2.alive = true;
@@ -281,7 +281,7 @@ namespace Color_I{
 						}
 						else
 						{
-							gameObject2.player = (float)(1 + this.random.Next(4));
+							gameObject2.player = 1 + this.random.Next(4);
 						}
 					}
 				}
@@ -321,7 +321,7 @@ namespace Color_I{
 				{
 					if (this.activePlayer1 || this.activePlayer2 || this.activePlayer3 || this.activePlayer4)
 					{
-						gameObject2.player = (float)(1 + this.random.Next(4));
+						gameObject2.player = 1 + this.random.Next(4);
 						if (this.Option)
 						{
 							this.starfontRed = this.OptionRed;
@@ -361,15 +361,15 @@ namespace Color_I{
 					}
 					if ((gameObject2.player == 1f && this.activePlayer1) || (gameObject2.player == 2f && this.activePlayer2) || (gameObject2.player == 3f && this.activePlayer3) || (gameObject2.player == 4f && this.activePlayer4) || (!this.activePlayer1 && !this.activePlayer2 && !this.activePlayer3 && !this.activePlayer4))
 					{
-						gameObject2.position.X = (float)this.random.Next(this.graphics.PreferredBackBufferWidth);
-						gameObject2.position.Y = (float)this.random.Next(this.graphics.PreferredBackBufferHeight);
-						gameObject2.difX = gameObject2.position.X + (float)(this.random.Next(35) - this.random.Next(35));
-						gameObject2.difY = gameObject2.position.Y + (float)(this.random.Next(35) - this.random.Next(35));
-						gameObject2.taille = (float)(1 + this.random.Next(7));
-						gameObject2.Red = this.starfontRed + (float)(this.random.Next(10) - this.random.Next(10));
-						gameObject2.Green = this.starfontGreen + (float)(this.random.Next(10) - this.random.Next(10));
-						gameObject2.Blue = this.starfontBlue + (float)(this.random.Next(10) - this.random.Next(10));
-						gameObject2.Alpha = (float)(90 - this.random.Next(maxOndes));
+						gameObject2.position.X = this.random.Next(this.graphics.PreferredBackBufferWidth);
+						gameObject2.position.Y = this.random.Next(this.graphics.PreferredBackBufferHeight);
+						gameObject2.difX = gameObject2.position.X + (this.random.Next(35) - this.random.Next(35));
+						gameObject2.difY = gameObject2.position.Y + (this.random.Next(35) - this.random.Next(35));
+						gameObject2.taille = 1 + this.random.Next(7);
+						gameObject2.Red = this.starfontRed + (this.random.Next(10) - this.random.Next(10));
+						gameObject2.Green = this.starfontGreen + (this.random.Next(10) - this.random.Next(10));
+						gameObject2.Blue = this.starfontBlue + (this.random.Next(10) - this.random.Next(10));
+						gameObject2.Alpha = 90 - this.random.Next(50);
 						gameObject2.scale = new Vector2(1f - gameObject2.taille / 10f);
 						gameObject2.visible = true;
 						this.NbStarFont += 1f;
@@ -377,7 +377,7 @@ namespace Color_I{
 					}
 					else
 					{
-						gameObject2.player = (float)(1 + this.random.Next(4));
+						gameObject2.player = 1 + this.random.Next(4);
 					}
 				}
 			}
@@ -415,7 +415,7 @@ namespace Color_I{
 					gameObject.position.Y = gameObject.position.Y + gameObject.viteY;
 					gameObject.scale.X = gameObject.scale.X - 0.01f;
 					gameObject.scale.Y = gameObject.scale.X;
-					if (gameObject.position.X >= (float)this.graphics.PreferredBackBufferWidth || gameObject.position.X <= 0f || gameObject.position.Y >= (float)this.graphics.PreferredBackBufferHeight || gameObject.position.Y <= 0f || gameObject.scale.X <= 0f)
+					if (gameObject.position.X >= this.graphics.PreferredBackBufferWidth || gameObject.position.X <= 0f || gameObject.position.Y >= this.graphics.PreferredBackBufferHeight || gameObject.position.Y <= 0f || gameObject.scale.X <= 0f)
 					{
 						gameObject.alive = false;
 					}
@@ -430,14 +430,14 @@ namespace Color_I{
 					{
 						gameObject.position = new Vector2(this.centre.X, this.centre.Y);
 					}
-					gameObject.difX = (float)this.random.Next(7);
-					gameObject.difY = (float)this.random.Next(7);
-					gameObject.viteX = (float)(this.random.Next(30) - this.random.Next(30)) / gameObject.difX;
-					gameObject.viteY = (float)(this.random.Next(30) - this.random.Next(30)) / gameObject.difY;
-					gameObject.scale.X = (float)(1 + this.random.Next(10) / 10);
+					gameObject.difX = this.random.Next(7);
+					gameObject.difY = this.random.Next(7);
+					gameObject.viteX = (this.random.Next(30) - this.random.Next(30)) / gameObject.difX;
+					gameObject.viteY = (this.random.Next(30) - this.random.Next(30)) / gameObject.difY;
+					gameObject.scale.X = 1 + this.random.Next(10) / 10;
 					gameObject.scale.Y = gameObject.scale.X;
 					gameObject.Alpha = 0f;
-					gameObject.vie = 0.03f + (float)(this.random.Next(10) / 100);
+					gameObject.vie = 0.03f + this.random.Next(10) / 100;
 					gameObject.alive = true;
 				}
 			}

@@ -390,7 +390,7 @@ namespace Color_I
         void EntrePause()
         {
             totalscore.position.Y = (graphics.PreferredBackBufferHeight / 2) + 98;
-            totalscore.score = ((float)Math.Floor((double)maxpoints));
+            totalscore.score = ((float)Math.Floor(maxpoints));
             totalscore.Alpha = 1;
             aliveMulti = true;
             totalscore.resus = true;

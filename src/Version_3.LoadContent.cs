@@ -213,7 +213,7 @@ namespace Color_I
 
             Joueur3 = new GameObject(Content.Load<Texture2D>("Sprites/Barre/barre_A"));
             Joueur3.scale = new Vector2(1, 1);
-            Joueur3.position.X = graphics.PreferredBackBufferWidth / 2 - maxOndes;
+            Joueur3.position.X = graphics.PreferredBackBufferWidth / 2 - 50;
             Joueur3.position.Y = graphics.PreferredBackBufferHeight - 80;
             Joueur3.frameX = 0;
             Joueur3.frameY = 9;
@@ -231,7 +231,7 @@ namespace Color_I
 
             Joueur4 = new GameObject(Content.Load<Texture2D>("Sprites/Barre/barre_A"));
             Joueur4.scale = new Vector2(1, 1);
-            Joueur4.position.X = graphics.PreferredBackBufferWidth / 2 - maxOndes;
+            Joueur4.position.X = graphics.PreferredBackBufferWidth / 2 - 50;
             Joueur4.position.Y = graphics.PreferredBackBufferHeight - 80;
             Joueur4.frameX = 0;
             Joueur4.frameY = 9;
@@ -321,8 +321,8 @@ namespace Color_I
                 multiStarfont[i] = new GameObject(Content.Load<Texture2D>("Sprites/rond_3"));
             }
 
-            multiBonus = new GameObject[300];
-            for (int i = 0; i < 300; ++i)
+            multiBonus = new GameObject[maxMultBonus];
+            for (int i = 0; i < maxMultBonus; ++i)
             {
                 multiBonus[i] = new GameObject(Content.Load<Texture2D>("Sprites/rond"));
             }
@@ -333,8 +333,8 @@ namespace Color_I
                 multifont[i] = new GameObject(Content.Load<Texture2D>("Sprites/rond_font"));
             }
 
-            multieffect = new GameObject[300];
-            for (int i = 0; i < 300; ++i)
+            multieffect = new GameObject[maxEffect];
+            for (int i = 0; i < maxEffect; ++i)
             {
                 multieffect[i] = new GameObject(Content.Load<Texture2D>("Sprites/rond_3"));
             }
@@ -342,10 +342,10 @@ namespace Color_I
 
             barreG = new GameObject(Content.Load<Texture2D>("Sprites/barrecote"));
             barreG.scale = new Vector2(1, 1);
-            barreG.position.X = graphics.PreferredBackBufferWidth / 3 - 5 - maxOndes;
+            barreG.position.X = graphics.PreferredBackBufferWidth / 3 - 5 - 50;
             barreD = new GameObject(Content.Load<Texture2D>("Sprites/barrecote"));
             barreD.scale = new Vector2(1, 1);
-            barreD.position.X = graphics.PreferredBackBufferWidth / 3 * 2 + maxOndes;
+            barreD.position.X = graphics.PreferredBackBufferWidth / 3 * 2 + 50;
             barreMulti1 = new GameObject(Content.Load<Texture2D>("Sprites/barreMulti"));
             barreMulti1.scale = new Vector2(1, 1);
             barreMulti2 = new GameObject(Content.Load<Texture2D>("Sprites/barreMulti"));
@@ -441,7 +441,7 @@ namespace Color_I
             MalusAleat.position.Y = graphics.PreferredBackBufferHeight / 3-40;
             MalusAleat.temps = 0;
             MalusAleat.alive = false;
-            creaMalus = maxStarfont + random.Next(maxStarfont);
+            creaMalus = 1000 + random.Next(1000);
 
 
             HTPplayCouleur = Content.Load<Texture2D>("Sprites/Menu/Anglais/Gameplay/couleur_ang");
@@ -546,11 +546,11 @@ namespace Color_I
 
             volumeEffects = new GameObject(Content.Load<Texture2D>("Sprites/Menu/niveau_son"));
             volumeEffects.position = cercle5;
-            volumeEffects.couleur = new Color((byte)maxTire, 190, 220);
+            volumeEffects.couleur = new Color(150, 190, 220);
 
             volumeMusic = new GameObject(Content.Load<Texture2D>("Sprites/Menu/niveau_son"));
             volumeMusic.position = cercle6;
-            volumeMusic.couleur = new Color((byte)maxTire, 190, 220);
+            volumeMusic.couleur = new Color(150, 190, 220);
 
             OptionR = new GameObject(Content.Load<Texture2D>("Sprites/Menu/niveau_R"));
             OptionR.position = new Vector2(centre.X - 65, centre.Y - 195);

@@ -177,7 +177,7 @@ namespace Color_I
                             enemi.sprite = Content.Load<Texture2D>(@"Sprites\Couleurs\enemi_Memoire");
                             soundBank.PlayCue("malus");
 
-                            enemi.frameX = (int)(0);
+                            enemi.frameX = 0;
                             enemi.type = -1;
                             // Paramétrer les attributs de l'enemi destructeur
                             enemi.scale = new Vector2(1, 1);
@@ -696,10 +696,10 @@ namespace Color_I
                             {
                                 soundBank.PlayCue("touchgood");
                                 //Gestion des multiplicateurs
-                                Multiplicateur += enemi.mult * (1 + ((float)levelup / 4)) * multMult;
+                                Multiplicateur += enemi.mult * (1 + (levelup / 4)) * multMult;
 
                                 //*********************************CALCUL DU SCORE**************************************************
-                                maxpoints += enemi.points * (1 + ((float)levelup / 4)) * (Multiplicateur + multBonus + BonusSuite + supBonus);
+                                maxpoints += enemi.points * (1 + (levelup / 4)) * (Multiplicateur + multBonus + BonusSuite + supBonus);
                                 //*************************************************************************************************
                                 totalscore.resus = true;
                                 if (enemi.memoire == false)
@@ -781,7 +781,7 @@ namespace Color_I
                                 enemi.position = new Vector2(-20, -20);
                                 if (enemi.memoire == false && EnemiTotal == 0)
                                 {
-                                    level = (float)525;
+                                    level = 525;
                                 }
                                 enemi.alive = false;
                             }
@@ -930,7 +930,7 @@ namespace Color_I
                         TestOldColor = 0;
                         OldMemoire = TotalMemoire;
                         memoryVisible = true;
-                        level = (float)0;
+                        level = 0;
                         newCrea = false;
                         NbEnemi = 100 / (5 / ((1 + maxNiveau) / 2));
                         resetMemoire = false;

@@ -125,10 +125,10 @@ namespace Color_I
             SauveProfil(j, false);
             if (changeStyle == 1)
             {
-                CanonP1.couleur = new Color((float)P1OptionRed / 255, (float)P1OptionGreen / 255, (float)P1OptionBlue / 255);
-                CanonP2.couleur = new Color((float)P2OptionRed / 255, (float)P2OptionGreen / 255, (float)P2OptionBlue / 255);
-                CanonP3.couleur = new Color((float)P3OptionRed / 255, (float)P3OptionGreen / 255, (float)P3OptionBlue / 255);
-                CanonP4.couleur = new Color((float)P4OptionRed / 255, (float)P4OptionGreen / 255, (float)P4OptionBlue / 255);
+                CanonP1.couleur = new Color(P1OptionRed / 255, P1OptionGreen / 255, P1OptionBlue / 255);
+                CanonP2.couleur = new Color(P2OptionRed / 255, P2OptionGreen / 255, P2OptionBlue / 255);
+                CanonP3.couleur = new Color(P3OptionRed / 255, P3OptionGreen / 255, P3OptionBlue / 255);
+                CanonP4.couleur = new Color(P4OptionRed / 255, P4OptionGreen / 255, P4OptionBlue / 255);
             }
             OptionSon.frameY = 0;
             SonMulti = false;

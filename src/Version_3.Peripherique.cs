@@ -27,8 +27,8 @@ namespace Color_I
                 Level.sprite = Content.Load<Texture2D>(@"Sprites\level_simple");
                 if (!multiplayer)
                 {
-                    barreG.position.X = (graphics.PreferredBackBufferWidth / 3) - 5 - maxOndes;
-                    barreD.position.X = ((graphics.PreferredBackBufferWidth / 3) * 2) + maxOndes;
+                    barreG.position.X = (graphics.PreferredBackBufferWidth / 3) - 5 - 50;
+                    barreD.position.X = ((graphics.PreferredBackBufferWidth / 3) * 2) + 50;
                     Rang.scale.X = 1;
                     Level.scale.X = 1;
                 }
@@ -65,10 +65,10 @@ namespace Color_I
                             }
                 }
                 Rang.position.X = barreG.position.X + 3;
-                Rang.position.Y = graphics.PreferredBackBufferHeight - maxEnemis;
+                Rang.position.Y = graphics.PreferredBackBufferHeight - 70;
 
                 fontLevel.position.X = barreG.position.X + 3;
-                fontLevel.position.Y = graphics.PreferredBackBufferHeight - maxEnemis;
+                fontLevel.position.Y = graphics.PreferredBackBufferHeight - 70;
 
                 Level.position.X = barreG.position.X + 3;
                 Level.position.Y = graphics.PreferredBackBufferHeight - 62;

@@ -299,7 +299,7 @@ namespace Color_I
             BonusAleat.alive = false;
             //Malus
             MalusAleat.alive = false;
-            creaMalus = maxStarfont + random.Next(maxStarfont);
+            creaMalus = 1000 + random.Next(1000);
             MalusAleat.temps = 0;
             //Enemis
             newCrea = true;

@@ -832,23 +832,23 @@ namespace Color_I
                         {
                             if (CanonP1.alive)
                             {
-                                CanonP1.couleur = new Color((float)P1OptionRed / 255, (float)P1OptionGreen / 255, (float)P1OptionBlue / 255);
+                                CanonP1.couleur = new Color(P1OptionRed / 255, P1OptionGreen / 255, P1OptionBlue / 255);
                             }
                             if (CanonP2.alive)
                             {
-                                CanonP2.couleur = new Color((float)P2OptionRed / 255, (float)P2OptionGreen / 255, (float)P2OptionBlue / 255);
+                                CanonP2.couleur = new Color(P2OptionRed / 255, P2OptionGreen / 255, P2OptionBlue / 255);
                             }
                             if (CanonP3.alive)
                             {
-                                CanonP3.couleur = new Color((float)P3OptionRed / 255, (float)P3OptionGreen / 255, (float)P3OptionBlue / 255);
+                                CanonP3.couleur = new Color(P3OptionRed / 255, P3OptionGreen / 255, P3OptionBlue / 255);
                             }
                             if (CanonP4.alive)
                             {
-                                CanonP4.couleur = new Color((float)P4OptionRed / 255, (float)P4OptionGreen / 255, (float)P4OptionBlue / 255);
+                                CanonP4.couleur = new Color(P4OptionRed / 255, P4OptionGreen / 255, P4OptionBlue / 255);
                             }
                         }
-                        volumeEffects.couleur = new Color((byte)maxTire, 190, 220);
-                        volumeMusic.couleur = new Color((byte)maxTire, 190, 220);
+                        volumeEffects.couleur = new Color(150, 190, 220);
+                        volumeMusic.couleur = new Color(150, 190, 220);
                         OptionSon.frameY = 0;
                         SonMulti = false;
                         boujOption = false;

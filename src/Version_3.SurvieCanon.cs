@@ -162,7 +162,7 @@ namespace Color_I
             {
                 if (!this.okPause && this.chronoLevel <= 0f && this.newCrea && !gameObject.alive)
                 {
-                    gameObject.color = (float)this.random.Next(4);
+                    gameObject.color = this.random.Next(4);
                     if (gameObject.color == 0f)
                     {
                         gameObject.points = 1f;
@@ -187,26 +187,26 @@ namespace Color_I
                         gameObject.mult = 2f;
                         gameObject.couleur = new Color(255, 220, 0);
                     }
-                    gameObject.canon = (float)this.random.Next(4);
+                    gameObject.canon = this.random.Next(4);
                     if (gameObject.canon == 0f)
                     {
-                        gameObject.position.X = this.barreG.position.X + 17.5f + (float)this.random.Next((int)(this.EnemiD - 35f));
+                        gameObject.position.X = this.barreG.position.X + 17.5f + this.random.Next((int)(this.EnemiD - 35f));
                         gameObject.position.Y = 17.5f;
                     }
                     else if (gameObject.canon == 1f)
                     {
                         gameObject.position.X = this.barreD.position.X - 17.5f;
-                        gameObject.position.Y = 17.5f + (float)this.random.Next(this.graphics.PreferredBackBufferHeight - 35);
+                        gameObject.position.Y = 17.5f + this.random.Next(this.graphics.PreferredBackBufferHeight - 35);
                     }
                     else if (gameObject.canon == 2f)
                     {
-                        gameObject.position.X = this.barreG.position.X + 17.5f + (float)this.random.Next((int)(this.EnemiD - 35f));
-                        gameObject.position.Y = (float)this.graphics.PreferredBackBufferHeight - 17.5f;
+                        gameObject.position.X = this.barreG.position.X + 17.5f + this.random.Next((int)(this.EnemiD - 35f));
+                        gameObject.position.Y = this.graphics.PreferredBackBufferHeight - 17.5f;
                     }
                     else if (gameObject.canon == 3f)
                     {
                         gameObject.position.X = this.barreG.position.X + 17.5f;
-                        gameObject.position.Y = 17.5f + (float)this.random.Next(this.graphics.PreferredBackBufferHeight - 35);
+                        gameObject.position.Y = 17.5f + this.random.Next(this.graphics.PreferredBackBufferHeight - 35);
                     }
                     gameObject.decal = 0.5f + gameObject.color / 8f;
                     gameObject.velocity.X = this.CanonSocle.position.X - gameObject.position.X;
@@ -219,7 +219,7 @@ namespace Color_I
                     gameObject.frameX = (int)gameObject.color;
                     gameObject.calcule = true;
                     gameObject.type = -1f;
-                    gameObject.boujaleat = (float)this.random.Next(2);
+                    gameObject.boujaleat = this.random.Next(2);
                     gameObject.difX = gameObject.velocity.X;
                     gameObject.difY = gameObject.velocity.Y;
                     gameObject.number = this.NBenemi;
@@ -409,7 +409,7 @@ namespace Color_I
                             }
                             gameObject.vortex = true;
                         }
-                        else if (!gameObject.vortex && gameObject.position.X + 15f * gameObject.scale.X >= this.CanonSocle.position.X - (float)(this.CanonSocle.sprite.Width / 2) * 0.6f && gameObject.position.X - 15f * gameObject.scale.X <= this.CanonSocle.position.X + (float)(this.CanonSocle.sprite.Width / 2) * 0.6f && gameObject.position.Y + 15f * gameObject.scale.Y >= this.CanonSocle.position.Y - (float)(this.CanonSocle.sprite.Height / 2) * 0.6f && gameObject.position.Y - 15f * gameObject.scale.Y <= this.CanonSocle.position.Y + (float)(this.CanonSocle.sprite.Height / 2) * 0.6f)
+                        else if (!gameObject.vortex && gameObject.position.X + 15f * gameObject.scale.X >= this.CanonSocle.position.X - this.CanonSocle.sprite.Width / 2 * 0.6f && gameObject.position.X - 15f * gameObject.scale.X <= this.CanonSocle.position.X + this.CanonSocle.sprite.Width / 2 * 0.6f && gameObject.position.Y + 15f * gameObject.scale.Y >= this.CanonSocle.position.Y - this.CanonSocle.sprite.Height / 2 * 0.6f && gameObject.position.Y - 15f * gameObject.scale.Y <= this.CanonSocle.position.Y + this.CanonSocle.sprite.Height / 2 * 0.6f)
                         {
                             if (!this.okArmure)
                             {
@@ -558,7 +558,7 @@ namespace Color_I
                         {
                             if (gameObject.vitesse < 0f)
                             {
-                                if (gameObject.position.X > this.barreG.position.X + 17.5f && gameObject.position.X < this.barreD.position.X - 17.5f && gameObject.position.Y > 17.5f && gameObject.position.Y < (float)this.graphics.PreferredBackBufferHeight - 17.5f)
+                                if (gameObject.position.X > this.barreG.position.X + 17.5f && gameObject.position.X < this.barreD.position.X - 17.5f && gameObject.position.Y > 17.5f && gameObject.position.Y < this.graphics.PreferredBackBufferHeight - 17.5f)
                                 {
                                     gameObject.vitesse += 1f;
                                 }
@@ -623,11 +623,11 @@ namespace Color_I
                         {
                             if (this.MalusAleat.color == 0f)
                             {
-                                this.MalusAleat.vie = (float)this.random.Next(4);
+                                this.MalusAleat.vie = this.random.Next(4);
                                 gameObject.color = this.MalusAleat.vie;
                                 if (gameObject.color == gameObject.frameX)
                                 {
-                                    this.MalusAleat.vie = (float)this.random.Next(4);
+                                    this.MalusAleat.vie = this.random.Next(4);
                                 }
                                 else
                                 {

@@ -857,9 +857,9 @@ namespace Color_I
                                 soundBank.PlayCue("touchgood");
                                 //---------------------Multiplicateur Joueur bonus---gauche
 
-                                Multiplicateur += (Enemi.mult * (1 + ((float)levelup / 4))) * multMult;
+                                Multiplicateur += (Enemi.mult * (1 + (levelup / 4))) * multMult;
 
-                                maxpoints += (Enemi.points * (1 + ((float)levelup / 4))) * ((Multiplicateur + multBonus) + BonusSuite + supBonus);
+                                maxpoints += (Enemi.points * (1 + (levelup / 4))) * ((Multiplicateur + multBonus) + BonusSuite + supBonus);
 
                                 totalscore.resus = true;
 

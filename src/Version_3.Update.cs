@@ -56,7 +56,7 @@ namespace Color_I
                                                 (activePlayer4 && !GamePad.GetState(PlayerIndex.Four).IsConnected) || DecoMU)
                                                 {
                                                     totalscore.position.Y = (graphics.PreferredBackBufferHeight / 2) + 98;
-                                                    totalscore.score = ((float)Math.Floor((double)maxpoints));
+                                                    totalscore.score = ((float)Math.Floor(maxpoints));
                                                     totalscore.Alpha = 1;
                                                     aliveMulti = true;
                                                     totalscore.resus = true;
@@ -303,8 +303,8 @@ namespace Color_I
                         TimeSec += (float)gameTime.ElapsedGameTime.TotalSeconds * 14;
                     }
                     UpdateLoading();
-                    Loading = ((float)Math.Floor((double)TimeSec));
-                    vueLoading = (float)Math.Floor((double)TimeSec);
+                    Loading = ((float)Math.Floor(TimeSec));
+                    vueLoading = (float)Math.Floor(TimeSec);
                     barreLoad.frameX = (int)((float)Math.Floor((double)(TimeSec * 4)));
                 }
             }
@@ -323,7 +323,7 @@ namespace Color_I
                 if (goPlay && !Pause && !Perdu && !DecoMU)
                 {
                     totalscore.position.Y = (graphics.PreferredBackBufferHeight / 2) + 98;
-                    totalscore.score = ((float)Math.Floor((double)maxpoints));
+                    totalscore.score = ((float)Math.Floor(maxpoints));
                     totalscore.Alpha = 1;
                     aliveMulti = true;
                     totalscore.resus = true;

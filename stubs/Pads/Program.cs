@@ -1,4 +1,4 @@
-// Stand-in start: the real game, as Color/Program.cs creates it, with the stand-in pads of VirtualPads.cs
+// Stand-in start: the real game, as src/Program.cs creates it, with the stand-in pads of VirtualPads.cs
 // driven by the lines typed on standard input.
 using System;
 using System.Threading;
