@@ -96,6 +96,6 @@ namespace Microsoft.Xna.Framework.GamerServices
 
 namespace Microsoft.Xna.Framework.Net
 {
-    // Program.cs and Game1.cs import this namespace and use nothing of it.
+    // Version_3.Update.cs, Version_3.Canon.cs and Version_3.BonusMalus.cs import this namespace and use nothing of it.
     static class NetworkSession { }
 }
