@@ -587,9 +587,9 @@ namespace Color_I
 
                         goExplo = false;
 
-                        foreach (GameObject enemi in multiBoulet)
+                        foreach (GameObject Boulet in multiBoulet)
                         {
-                            enemi.alive = false;
+                            Boulet.alive = false;
                         }
 
                         foreach (GameObject enemi in multienemi)
@@ -600,11 +600,11 @@ namespace Color_I
                             }
                         }
 
-                        foreach (GameObject enemi in multiexplo)
+                        foreach (GameObject explo in multiexplo)
                         {
-                            if (enemi.alive)
+                            if (explo.alive)
                             {
-                                enemi.alive = false;
+                                explo.alive = false;
                             }
                         }
 

@@ -9,31 +9,6 @@ namespace Color_I
 
     public partial class Version_3 : Game
     {
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
         public void UpdateEnemiClassic()
         {
             if (timeenemi <= 0)
@@ -46,29 +21,29 @@ namespace Color_I
             }
 
 
-            foreach (GameObject multiple in this.multienemi)
+            foreach (GameObject enemi in this.multienemi)
             {
 
                 if (okPause == false && chronoLevel <= 0)
                 {
-                    if (newCrea == true && multiple.alive == false)
+                    if (newCrea == true && enemi.alive == false)
                     {
 
-                        multiple.position.X = barreG.position.X + 17.5f + random.Next((int)EnemiD);
+                        enemi.position.X = barreG.position.X + 17.5f + random.Next((int)EnemiD);
 
-                        multiple.position.Y = -10;
+                        enemi.position.Y = -10;
 
-                        multiple.type = -1;
-                        multiple.color = random.Next(4);
+                        enemi.type = -1;
+                        enemi.color = random.Next(4);
 
-                        if (TestOldColor == multiple.color)
+                        if (TestOldColor == enemi.color)
                         {
                             OldColor++;
                         }
                         else
                         {
                             OldColor = 0;
-                            TestOldColor = multiple.color;
+                            TestOldColor = enemi.color;
                         }
 
 
@@ -76,68 +51,68 @@ namespace Color_I
                         if (OldColor < 3)
                         {
 
-                            if (multiple.color == 0) { multiple.points = 1; multiple.mult = 0.5f; multiple.viteX = 0; multiple.couleur = new Color(0, 230, 20); }
-                            else if (multiple.color == 1) { multiple.points = 2; multiple.mult = 1; multiple.viteX = 1; multiple.couleur = new Color(255, 0, 0); }
-                            else if (multiple.color == 2) { multiple.points = 3; multiple.mult = 1.5f; multiple.viteX = 4; multiple.couleur = new Color(0, 170, 255); }
-                            else if (multiple.color == 3) { multiple.points = 4; multiple.mult = 2; multiple.viteX = 8; multiple.couleur = new Color(255, 220, 0); }
+                            if (enemi.color == 0) { enemi.points = 1; enemi.mult = 0.5f; enemi.viteX = 0; enemi.couleur = new Color(0, 230, 20); }
+                            else if (enemi.color == 1) { enemi.points = 2; enemi.mult = 1; enemi.viteX = 1; enemi.couleur = new Color(255, 0, 0); }
+                            else if (enemi.color == 2) { enemi.points = 3; enemi.mult = 1.5f; enemi.viteX = 4; enemi.couleur = new Color(0, 170, 255); }
+                            else if (enemi.color == 3) { enemi.points = 4; enemi.mult = 2; enemi.viteX = 8; enemi.couleur = new Color(255, 220, 0); }
 
-                            multiple.scale = new Vector2(1, 1);
-                            multiple.frameX = (int)multiple.color;
-                            multiple.calcule = true;
+                            enemi.scale = new Vector2(1, 1);
+                            enemi.frameX = (int)enemi.color;
+                            enemi.calcule = true;
 
-                            multiple.boujaleat = random.Next(2);
+                            enemi.boujaleat = random.Next(2);
 
-                            if (multiple.boujaleat == 0)
+                            if (enemi.boujaleat == 0)
                             {
-                                multiple.boujX = true;
+                                enemi.boujX = true;
                             }
-                            else { multiple.boujX = false; }
+                            else { enemi.boujX = false; }
 
 
                             NBenemi++;
                             Effectmax++;
-                            multiple.number = NBenemi;
-                            multiple.effect = 1;
+                            enemi.number = NBenemi;
+                            enemi.effect = 1;
 
-                            multiple.touche = false;
-                            multiple.miss = false;
-                            multiple.visible = true;
-                            multiple.enjeu = false;
-                            multiple.explo = false;
+                            enemi.touche = false;
+                            enemi.miss = false;
+                            enemi.visible = true;
+                            enemi.enjeu = false;
+                            enemi.explo = false;
 
-                            if (multiple.color == 0)
+                            if (enemi.color == 0)
                             {
                                 soundBank.PlayCue("crea_2");
                             }
-                            else if (multiple.color == 1)
+                            else if (enemi.color == 1)
                             {
                                 soundBank.PlayCue("crea_3");
                             }
-                            else if (multiple.color == 2)
+                            else if (enemi.color == 2)
                             {
                                 soundBank.PlayCue("crea_1");
                             }
-                            else if (multiple.color == 3)
+                            else if (enemi.color == 3)
                             {
                                 soundBank.PlayCue("crea_4");
                             }
 
-                            multiple.alive = true;
+                            enemi.alive = true;
                             timeenemi = (1000 - (reglageCrea + (niveauJeu * 1.5f))) / 15f;
                             newCrea = false;
                         }
 
                     }
                 }
-                if (multiple.alive == true)
+                if (enemi.alive == true)
                 {
-                    if (multiple.touche == false)
+                    if (enemi.touche == false)
                     {
 
-                        if (multiple.position.Y > graphics.PreferredBackBufferHeight - 20)
+                        if (enemi.position.Y > graphics.PreferredBackBufferHeight - 20)
                         {
 
-                            if (Joueur1.alive == true && multiple.position.X > Joueur1.minX && multiple.position.X < Joueur1.maxX)
+                            if (Joueur1.alive == true && enemi.position.X > Joueur1.minX && enemi.position.X < Joueur1.maxX)
                             {
                                 P1SaveMiss++;
                                 P1SavePlay++;
@@ -145,7 +120,7 @@ namespace Color_I
                                 VibreLeft1 = 15;
                                 nbVieP1 -= viesupr;
                             }
-                            if (Joueur2.alive == true && multiple.position.X > Joueur2.minX && multiple.position.X < Joueur2.maxX)
+                            if (Joueur2.alive == true && enemi.position.X > Joueur2.minX && enemi.position.X < Joueur2.maxX)
                             {
                                 P2SaveMiss++;
                                 P2SavePlay++;
@@ -153,7 +128,7 @@ namespace Color_I
                                 VibreLeft2 = 15;
                                 nbVieP2 -= viesupr;
                             }
-                            if (Joueur3.alive == true && multiple.position.X > Joueur3.minX && multiple.position.X < Joueur3.maxX)
+                            if (Joueur3.alive == true && enemi.position.X > Joueur3.minX && enemi.position.X < Joueur3.maxX)
                             {
                                 P3SaveMiss++;
                                 P3SavePlay++;
@@ -161,7 +136,7 @@ namespace Color_I
                                 VibreLeft3 = 15;
                                 nbVieP3 -= viesupr;
                             }
-                            if (Joueur4.alive == true && multiple.position.X > Joueur4.minX && multiple.position.X < Joueur4.maxX)
+                            if (Joueur4.alive == true && enemi.position.X > Joueur4.minX && enemi.position.X < Joueur4.maxX)
                             {
                                 P4SaveMiss++;
                                 P4SavePlay++;
@@ -170,17 +145,17 @@ namespace Color_I
                                 nbVieP4 -= viesupr;
                             }
 
-                            multiple.explo = true;
-                            multiple.contact = false;
-                            multiple.touche = true;
-                            multiple.miss = true;
+                            enemi.explo = true;
+                            enemi.contact = false;
+                            enemi.touche = true;
+                            enemi.miss = true;
                         }
-                        else if (Joueur1.alive == true && multiple.position.X + 15 * multiple.scale.X >= Joueur1.position.X - 50 * Joueur1.scale.X
-                         && multiple.position.X - 15 * multiple.scale.X <= Joueur1.position.X + 50 * Joueur1.scale.X
-                         && multiple.position.Y + 15 * multiple.scale.Y >= Joueur1.position.Y &&
-                         multiple.position.Y - 15 * multiple.scale.Y <= Joueur1.position.Y + 20)
+                        else if (Joueur1.alive == true && enemi.position.X + 15 * enemi.scale.X >= Joueur1.position.X - 50 * Joueur1.scale.X
+                         && enemi.position.X - 15 * enemi.scale.X <= Joueur1.position.X + 50 * Joueur1.scale.X
+                         && enemi.position.Y + 15 * enemi.scale.Y >= Joueur1.position.Y &&
+                         enemi.position.Y - 15 * enemi.scale.Y <= Joueur1.position.Y + 20)
                         {
-                            if (multiple.color == testBarre1 || okColor)
+                            if (enemi.color == testBarre1 || okColor)
                             {
                                 P1SaveValide++;
                                 P1SaveTouch++;
@@ -190,9 +165,9 @@ namespace Color_I
                                 {
                                     P1SaveSuite = maxP1SaveSuite;
                                 }
-                                NBCouleur += multiple.mult;
+                                NBCouleur += enemi.mult;
                                 contactJoueur = 1;
-                                multiple.contact = true;
+                                enemi.contact = true;
 
                             }
                             else
@@ -203,18 +178,18 @@ namespace Color_I
                                 maxP1SaveSuite = 0;
                                 nbVieP1 -= viesupr;
                                 VibreLeft1 = 15;
-                                multiple.contact = false;
+                                enemi.contact = false;
                             }
 
-                            multiple.explo = true;
-                            multiple.touche = true;
+                            enemi.explo = true;
+                            enemi.touche = true;
                         }
-                        else if (Joueur2.alive == true && multiple.position.X + 15 * multiple.scale.X >= Joueur2.position.X - 50 * Joueur2.scale.X
-                         && multiple.position.X - 15 * multiple.scale.X <= Joueur2.position.X + 50 * Joueur2.scale.X
-                         && multiple.position.Y + 15 * multiple.scale.Y >= Joueur2.position.Y &&
-                         multiple.position.Y - 15 * multiple.scale.Y <= Joueur2.position.Y + 20)
+                        else if (Joueur2.alive == true && enemi.position.X + 15 * enemi.scale.X >= Joueur2.position.X - 50 * Joueur2.scale.X
+                         && enemi.position.X - 15 * enemi.scale.X <= Joueur2.position.X + 50 * Joueur2.scale.X
+                         && enemi.position.Y + 15 * enemi.scale.Y >= Joueur2.position.Y &&
+                         enemi.position.Y - 15 * enemi.scale.Y <= Joueur2.position.Y + 20)
                         {
-                            if (multiple.color == testBarre2 || okColor)
+                            if (enemi.color == testBarre2 || okColor)
                             {
                                 P2SaveValide++;
                                 P2SaveTouch++;
@@ -225,8 +200,8 @@ namespace Color_I
                                     P2SaveSuite = maxP2SaveSuite;
                                 }
                                 contactJoueur = 2;
-                                NBCouleur += multiple.mult;
-                                multiple.contact = true;
+                                NBCouleur += enemi.mult;
+                                enemi.contact = true;
                             }
                             else
                             {
@@ -236,18 +211,18 @@ namespace Color_I
                                 maxP2SaveSuite = 0;
                                 nbVieP2 -= viesupr;
                                 VibreLeft2 = 15;
-                                multiple.contact = false;
+                                enemi.contact = false;
                             }
 
-                            multiple.explo = true;
-                            multiple.touche = true;
+                            enemi.explo = true;
+                            enemi.touche = true;
                         }
-                        else if (Joueur3.alive == true && multiple.position.X + 15 * multiple.scale.X >= Joueur3.position.X - 50 * Joueur3.scale.X
-                         && multiple.position.X - 15 * multiple.scale.X <= Joueur3.position.X + 50 * Joueur3.scale.X
-                         && multiple.position.Y + 15 * multiple.scale.Y >= Joueur3.position.Y &&
-                         multiple.position.Y - 15 * multiple.scale.Y <= Joueur3.position.Y + 20)
+                        else if (Joueur3.alive == true && enemi.position.X + 15 * enemi.scale.X >= Joueur3.position.X - 50 * Joueur3.scale.X
+                         && enemi.position.X - 15 * enemi.scale.X <= Joueur3.position.X + 50 * Joueur3.scale.X
+                         && enemi.position.Y + 15 * enemi.scale.Y >= Joueur3.position.Y &&
+                         enemi.position.Y - 15 * enemi.scale.Y <= Joueur3.position.Y + 20)
                         {
-                            if (multiple.color == testBarre3 || okColor)
+                            if (enemi.color == testBarre3 || okColor)
                             {
                                 P3SaveValide++;
                                 P3SaveTouch++;
@@ -258,8 +233,8 @@ namespace Color_I
                                     P3SaveSuite = maxP3SaveSuite;
                                 }
                                 contactJoueur = 3;
-                                NBCouleur += multiple.mult;
-                                multiple.contact = true;
+                                NBCouleur += enemi.mult;
+                                enemi.contact = true;
                             }
                             else
                             {
@@ -269,18 +244,18 @@ namespace Color_I
                                 maxP3SaveSuite = 0;
                                 nbVieP3 -= viesupr;
                                 VibreLeft3 = 15;
-                                multiple.contact = false;
+                                enemi.contact = false;
                             }
 
-                            multiple.explo = true;
-                            multiple.touche = true;
+                            enemi.explo = true;
+                            enemi.touche = true;
                         }
-                        else if (Joueur4.alive == true && multiple.position.X + 15 * multiple.scale.X >= Joueur4.position.X - 50 * Joueur4.scale.X
-                         && multiple.position.X - 15 * multiple.scale.X <= Joueur4.position.X + 50 * Joueur4.scale.X
-                         && multiple.position.Y + 15 * multiple.scale.Y >= Joueur4.position.Y &&
-                         multiple.position.Y - 15 * multiple.scale.Y <= Joueur4.position.Y + 20)
+                        else if (Joueur4.alive == true && enemi.position.X + 15 * enemi.scale.X >= Joueur4.position.X - 50 * Joueur4.scale.X
+                         && enemi.position.X - 15 * enemi.scale.X <= Joueur4.position.X + 50 * Joueur4.scale.X
+                         && enemi.position.Y + 15 * enemi.scale.Y >= Joueur4.position.Y &&
+                         enemi.position.Y - 15 * enemi.scale.Y <= Joueur4.position.Y + 20)
                         {
-                            if (multiple.color == testBarre4 || okColor)
+                            if (enemi.color == testBarre4 || okColor)
                             {
                                 P4SaveValide++;
                                 P4SaveTouch++;
@@ -291,8 +266,8 @@ namespace Color_I
                                     P4SaveSuite = maxP4SaveSuite;
                                 }
                                 contactJoueur = 4;
-                                NBCouleur += multiple.mult;
-                                multiple.contact = true;
+                                NBCouleur += enemi.mult;
+                                enemi.contact = true;
 
                             }
                             else
@@ -303,41 +278,41 @@ namespace Color_I
                                 maxP4SaveSuite = 0;
                                 nbVieP4 -= viesupr;
                                 VibreLeft4 = 15;
-                                multiple.contact = false;
+                                enemi.contact = false;
                             }
 
-                            multiple.explo = true;
-                            multiple.touche = true;
+                            enemi.explo = true;
+                            enemi.touche = true;
                         }
 
-                        if (multiple.color != 0)
+                        if (enemi.color != 0)
                         {
 
-                            if (multiple.position.X < barreG.position.X + 15 * multiple.scale.X)
+                            if (enemi.position.X < barreG.position.X + 15 * enemi.scale.X)
                             {
-                                if (multiple.boujX == false)
+                                if (enemi.boujX == false)
                                 {
-                                    multiple.boujX = true;
+                                    enemi.boujX = true;
                                 }
 
                             }
-                            else if (multiple.position.X > barreG.position.X + 15 * multiple.scale.X + EnemiD && multiple.boujX == true)
+                            else if (enemi.position.X > barreG.position.X + 15 * enemi.scale.X + EnemiD && enemi.boujX == true)
                             {
-                                multiple.boujX = false;
+                                enemi.boujX = false;
                             }
 
 
-                            if (multiple.boujX == false)
+                            if (enemi.boujX == false)
                             {
-                                multiple.position.X -= multiple.viteX * viteNiveau * (0.8f + NbPlayer / 5) / SlowPause;
+                                enemi.position.X -= enemi.viteX * viteNiveau * (0.8f + NbPlayer / 5) / SlowPause;
                             }
                             else
                             {
-                                multiple.position.X += multiple.viteX * viteNiveau * (0.8f + NbPlayer / 5) / SlowPause;
+                                enemi.position.X += enemi.viteX * viteNiveau * (0.8f + NbPlayer / 5) / SlowPause;
                             }
                         }
 
-                        multiple.position.Y += 5 * viteNiveau / okRalenti / SlowPause;
+                        enemi.position.Y += 5 * viteNiveau / okRalenti / SlowPause;
 
 
                         if (NbPlayer == 1)
@@ -349,14 +324,14 @@ namespace Color_I
                         }
                         else if (NbPlayer == 2)
                         {
-                            if (multiple.position.X < barreMulti1.position.X - 2.5f)
+                            if (enemi.position.X < barreMulti1.position.X - 2.5f)
                             {
                                 if (typeEnemis != P1typeEnemis)
                                 {
                                     typeEnemis = P1typeEnemis;
                                 }
                             }
-                            else if (multiple.position.X > barreMulti1.position.X - 2.5f)
+                            else if (enemi.position.X > barreMulti1.position.X - 2.5f)
                             {
                                 if (typeEnemis != P2typeEnemis)
                                 {
@@ -366,21 +341,21 @@ namespace Color_I
                         }
                         else if (NbPlayer == 3)
                         {
-                            if (multiple.position.X < barreMulti1.position.X - 2.5f)
+                            if (enemi.position.X < barreMulti1.position.X - 2.5f)
                             {
                                 if (typeEnemis != P1typeEnemis)
                                 {
                                     typeEnemis = P1typeEnemis;
                                 }
                             }
-                            else if (multiple.position.X > barreMulti1.position.X - 2.5f && multiple.position.X < barreMulti2.position.X - 2.5f)
+                            else if (enemi.position.X > barreMulti1.position.X - 2.5f && enemi.position.X < barreMulti2.position.X - 2.5f)
                             {
                                 if (typeEnemis != P2typeEnemis)
                                 {
                                     typeEnemis = P2typeEnemis;
                                 }
                             }
-                            else if (multiple.position.X > barreMulti2.position.X - 2.5f)
+                            else if (enemi.position.X > barreMulti2.position.X - 2.5f)
                             {
                                 if (typeEnemis != P3typeEnemis)
                                 {
@@ -390,28 +365,28 @@ namespace Color_I
                         }
                         else if (NbPlayer == 4f)
                         {
-                            if (multiple.position.X < barreMulti1.position.X - 2.5f)
+                            if (enemi.position.X < barreMulti1.position.X - 2.5f)
                             {
                                 if (typeEnemis != P1typeEnemis)
                                 {
                                     typeEnemis = P1typeEnemis;
                                 }
                             }
-                            else if (multiple.position.X > barreMulti1.position.X - 2.5f && multiple.position.X < barreMulti2.position.X - 2.5f)
+                            else if (enemi.position.X > barreMulti1.position.X - 2.5f && enemi.position.X < barreMulti2.position.X - 2.5f)
                             {
                                 if (typeEnemis != P2typeEnemis)
                                 {
                                     typeEnemis = P2typeEnemis;
                                 }
                             }
-                            else if (multiple.position.X > barreMulti2.position.X - 2.5f && multiple.position.X < barreMulti3.position.X - 2.5f)
+                            else if (enemi.position.X > barreMulti2.position.X - 2.5f && enemi.position.X < barreMulti3.position.X - 2.5f)
                             {
                                 if (typeEnemis != P3typeEnemis)
                                 {
                                     typeEnemis = P3typeEnemis;
                                 }
                             }
-                            else if (multiple.position.X > barreMulti3.position.X - 2.5f)
+                            else if (enemi.position.X > barreMulti3.position.X - 2.5f)
                             {
                                 if (typeEnemis != P4typeEnemis)
                                 {
@@ -421,72 +396,72 @@ namespace Color_I
 
                         }
 
-                        if (multiple.type != typeEnemis)
+                        if (enemi.type != typeEnemis)
                         {
                             if (typeEnemis == 0)
                             {
-                                multiple.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type1");
-                                multiple.type = 0;
+                                enemi.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type1");
+                                enemi.type = 0;
                             }
                             else if (typeEnemis == 1)
                             {
-                                multiple.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type2");
-                                multiple.type = 1;
+                                enemi.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type2");
+                                enemi.type = 1;
                             }
                             else if (typeEnemis == 2)
                             {
-                                multiple.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type3");
-                                multiple.type = 2;
+                                enemi.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type3");
+                                enemi.type = 2;
                             }
                             else if (typeEnemis == 3)
                             {
-                                multiple.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type4");
-                                multiple.type = 3;
+                                enemi.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type4");
+                                enemi.type = 3;
                             }
                             else if (typeEnemis == 4)
                             {
-                                multiple.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type5");
-                                multiple.type = 4;
+                                enemi.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type5");
+                                enemi.type = 4;
                             }
                             else if (typeEnemis == 5)
                             {
-                                multiple.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type6");
-                                multiple.type = 5;
+                                enemi.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type6");
+                                enemi.type = 5;
                             }
                             else if (typeEnemis == 6)
                             {
-                                multiple.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type7");
-                                multiple.type = 6;
+                                enemi.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type7");
+                                enemi.type = 6;
                             }
                             else if (typeEnemis == 7)
                             {
-                                multiple.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type8");
-                                multiple.type = 7;
+                                enemi.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type8");
+                                enemi.type = 7;
                             }
                             else if (typeEnemis == 8)
                             {
-                                multiple.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type9");
-                                multiple.type = 8;
+                                enemi.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type9");
+                                enemi.type = 8;
                             }
                             else if (typeEnemis == 9)
                             {
-                                multiple.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type10");
-                                multiple.type = 9;
+                                enemi.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type10");
+                                enemi.type = 9;
                             }
                             else if (typeEnemis == 10)
                             {
-                                multiple.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type11");
-                                multiple.type = 10;
+                                enemi.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type11");
+                                enemi.type = 10;
                             }
                             else if (typeEnemis == 11)
                             {
-                                multiple.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type12");
-                                multiple.type = 11;
+                                enemi.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type12");
+                                enemi.type = 11;
                             }
                             else if (typeEnemis == 12)
                             {
-                                multiple.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type13");
-                                multiple.type = 12;
+                                enemi.sprite = Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type13");
+                                enemi.type = 12;
                             }
 
                         }
@@ -494,78 +469,78 @@ namespace Color_I
 
 
 
-                        if (testEffect1 == multiple.number)
+                        if (testEffect1 == enemi.number)
                         {
-                            effectColor1 = multiple.couleur;
-                            effectX1 = multiple.position.X;
-                            effectY1 = multiple.position.Y;
+                            effectColor1 = enemi.couleur;
+                            effectX1 = enemi.position.X;
+                            effectY1 = enemi.position.Y;
                             newEffect1 = 0;
                         }
 
-                        if (testEffect2 == multiple.number)
+                        if (testEffect2 == enemi.number)
                         {
-                            effectColor2 = multiple.couleur;
-                            effectX2 = multiple.position.X;
-                            effectY2 = multiple.position.Y;
+                            effectColor2 = enemi.couleur;
+                            effectX2 = enemi.position.X;
+                            effectY2 = enemi.position.Y;
                             newEffect2 = 0;
                         }
 
-                        if (testEffect3 == multiple.number)
+                        if (testEffect3 == enemi.number)
                         {
-                            effectColor3 = multiple.couleur;
-                            effectX3 = multiple.position.X;
-                            effectY3 = multiple.position.Y;
+                            effectColor3 = enemi.couleur;
+                            effectX3 = enemi.position.X;
+                            effectY3 = enemi.position.Y;
                             newEffect3 = 0;
                         }
 
-                        if (testEffect4 == multiple.number)
+                        if (testEffect4 == enemi.number)
                         {
-                            effectColor4 = multiple.couleur;
-                            effectX4 = multiple.position.X;
-                            effectY4 = multiple.position.Y;
+                            effectColor4 = enemi.couleur;
+                            effectX4 = enemi.position.X;
+                            effectY4 = enemi.position.Y;
                             newEffect4 = 0;
                         }
 
-                        if (testEffect5 == multiple.number)
+                        if (testEffect5 == enemi.number)
                         {
-                            effectColor5 = multiple.couleur;
-                            effectX5 = multiple.position.X;
-                            effectY5 = multiple.position.Y;
+                            effectColor5 = enemi.couleur;
+                            effectX5 = enemi.position.X;
+                            effectY5 = enemi.position.Y;
                             newEffect5 = 0;
                         }
 
-                        if (testEffect6 == multiple.number)
+                        if (testEffect6 == enemi.number)
                         {
-                            effectColor6 = multiple.couleur;
-                            effectX6 = multiple.position.X;
-                            effectY6 = multiple.position.Y;
+                            effectColor6 = enemi.couleur;
+                            effectX6 = enemi.position.X;
+                            effectY6 = enemi.position.Y;
                             newEffect6 = 0;
                         }
 
-                        if (testEffect7 == multiple.number)
+                        if (testEffect7 == enemi.number)
                         {
-                            effectColor7 = multiple.couleur;
-                            effectX7 = multiple.position.X;
-                            effectY7 = multiple.position.Y;
+                            effectColor7 = enemi.couleur;
+                            effectX7 = enemi.position.X;
+                            effectY7 = enemi.position.Y;
                             newEffect7 = 0;
                         }
 
-                        if (testEffect8 == multiple.number)
+                        if (testEffect8 == enemi.number)
                         {
-                            effectColor8 = multiple.couleur;
-                            effectX8 = multiple.position.X;
-                            effectY8 = multiple.position.Y;
+                            effectColor8 = enemi.couleur;
+                            effectX8 = enemi.position.X;
+                            effectY8 = enemi.position.Y;
                             newEffect8 = 0;
                         }
                     }
-                    else if (multiple.calcule)
+                    else if (enemi.calcule)
                     {
 
-                        if (multiple.contact == true)
+                        if (enemi.contact == true)
                         {
                             soundBank.PlayCue("touchgood");
-                            Multiplicateur += multiple.mult * (1 + levelup / 4) * multMult;
-                            maxpoints += multiple.points * (1 + levelup / 4) * (Multiplicateur + multBonus + BonusSuite + supBonus);
+                            Multiplicateur += enemi.mult * (1 + levelup / 4) * multMult;
+                            maxpoints += enemi.points * (1 + levelup / 4) * (Multiplicateur + multBonus + BonusSuite + supBonus);
                             totalscore.resus = true;
                             niveauJeu += 5 / ((1 + maxNiveau) / 2f);
                             suite++;
@@ -585,7 +560,7 @@ namespace Color_I
                         }
 
 
-                        if (multiple.vortex == false)
+                        if (enemi.vortex == false)
                         {
                             exploExplo++;
                         }
@@ -593,11 +568,11 @@ namespace Color_I
                         totalscore.vie = 40;
                         totalscore.Alpha = 0.5f;
                         totalscore.alive = true;
-                        Effectmini = multiple.number;
+                        Effectmini = enemi.number;
                         Effectmax--;
-                        multiple.calcule = false;
+                        enemi.calcule = false;
                     }
-                    else if (multiple.explo)
+                    else if (enemi.explo)
                     {
 
                         if (exploType < exploType2 + 2)
@@ -607,22 +582,22 @@ namespace Color_I
                         else
                         {
 
-                            exploX = multiple.position.X;
-                            exploY = multiple.position.Y;
-                            exploColor = multiple.couleur;
+                            exploX = enemi.position.X;
+                            exploY = enemi.position.Y;
+                            exploColor = enemi.couleur;
                             goExplo = true;
                             exploType2 += 2;
-                            multiple.explo = false;
+                            enemi.explo = false;
                         }
                     }
                     else
                     {
-                        if (multiple.vortex == false)
+                        if (enemi.vortex == false)
                         {
                             exploExplo--;
                         }
-                        multiple.position = new Vector2(-20, -20);
-                        multiple.alive = false;
+                        enemi.position = new Vector2(-20, -20);
+                        enemi.alive = false;
                     }
                 }
             }
@@ -674,19 +649,19 @@ namespace Color_I
 
 
 
-                        foreach (GameObject multiple in this.multienemi)
+                        foreach (GameObject enemi in this.multienemi)
                         {
-                            if (multiple.alive == true)
+                            if (enemi.alive == true)
                             {
-                                multiple.alive = false;
+                                enemi.alive = false;
                             }
                         }
 
-                        foreach (GameObject multiple in this.multiexplo)
+                        foreach (GameObject explo in this.multiexplo)
                         {
-                            if (multiple.alive == true)
+                            if (explo.alive == true)
                             {
-                                multiple.alive = false;
+                                explo.alive = false;
                             }
                         }
 

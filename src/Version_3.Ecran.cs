@@ -22,9 +22,9 @@ namespace Color_I{
 			{
 				if (this.goPlay || this.Perdu)
 				{
-					foreach (GameObject gameObject in this.multiStarfont)
+					foreach (GameObject StarBase in this.multiStarfont)
 					{
-						gameObject.alive = false;
+						StarBase.alive = false;
 					}
 					if (!this.Perdu)
 					{
@@ -64,11 +64,11 @@ namespace Color_I{
 			{
 				this.TotalStarFont += 2f;
 			}
-			foreach (GameObject gameObject2 in this.multiStarfont)
+			foreach (GameObject StarBase in this.multiStarfont)
 			{
 				if (this.goPlay)
 				{
-					if (gameObject2.alive)
+					if (StarBase.alive)
 					{
 						if (this.PauseActive)
 						{
@@ -77,7 +77,7 @@ namespace Color_I{
 								this.AlphaStar -= 0.005f;
 							}
 						}
-						else if (!gameObject2.enjeu)
+						else if (!StarBase.enjeu)
 						{
 							if (this.AlphaStar < 1f)
 							{
@@ -88,46 +88,46 @@ namespace Color_I{
 								this.AlphaStar = 1f;
 							}
 						}
-						if (gameObject2.Alpha > 0f)
+						if (StarBase.Alpha > 0f)
 						{
-							gameObject2.Alpha -= 1f;
+							StarBase.Alpha -= 1f;
 						}
-						if (!gameObject2.enjeu && !this.Perdu && gameObject2.position.X > this.barreG.position.X && gameObject2.position.X < this.barreD.position.X)
+						if (!StarBase.enjeu && !this.Perdu && StarBase.position.X > this.barreG.position.X && StarBase.position.X < this.barreD.position.X)
 						{
-							gameObject2.alive = false;
+							StarBase.alive = false;
 						}
-						if (gameObject2.position.X >= gameObject2.difX - 2f && gameObject2.position.X <= gameObject2.difX + 2f && gameObject2.position.Y >= gameObject2.difY - 2f && gameObject2.position.Y <= gameObject2.difY + 2f)
+						if (StarBase.position.X >= StarBase.difX - 2f && StarBase.position.X <= StarBase.difX + 2f && StarBase.position.Y >= StarBase.difY - 2f && StarBase.position.Y <= StarBase.difY + 2f)
 						{
-							if (gameObject2.temps <= 0f)
+							if (StarBase.temps <= 0f)
 							{
 								if (this.NbPlayer >= 1f)
 								{
-									gameObject2.player = 1 + this.random.Next(4);
+									StarBase.player = 1 + this.random.Next(4);
 									if (this.Option)
 									{
 										this.starfontRed = this.OptionRed;
 										this.starfontGreen = this.OptionGreen;
 										this.starfontBlue = this.OptionBlue;
 									}
-									else if (gameObject2.player == 1f && this.activePlayer1)
+									else if (StarBase.player == 1f && this.activePlayer1)
 									{
 										this.starfontRed = this.P1OptionRed;
 										this.starfontGreen = this.P1OptionGreen;
 										this.starfontBlue = this.P1OptionBlue;
 									}
-									else if (gameObject2.player == 2f && this.activePlayer2)
+									else if (StarBase.player == 2f && this.activePlayer2)
 									{
 										this.starfontRed = this.P2OptionRed;
 										this.starfontGreen = this.P2OptionGreen;
 										this.starfontBlue = this.P2OptionBlue;
 									}
-									else if (gameObject2.player == 3f && this.activePlayer3)
+									else if (StarBase.player == 3f && this.activePlayer3)
 									{
 										this.starfontRed = this.P3OptionRed;
 										this.starfontGreen = this.P3OptionGreen;
 										this.starfontBlue = this.P3OptionBlue;
 									}
-									else if (gameObject2.player == 4f && this.activePlayer4)
+									else if (StarBase.player == 4f && this.activePlayer4)
 									{
 										this.starfontRed = this.P4OptionRed;
 										this.starfontGreen = this.P4OptionGreen;
@@ -140,61 +140,61 @@ namespace Color_I{
 									this.starfontGreen = 0f;
 									this.starfontBlue = 240f;
 								}
-								if ((this.NbPlayer >= 1f && ((gameObject2.player == 1f && this.activePlayer1) || (gameObject2.player == 2f && this.activePlayer2) || (gameObject2.player == 3f && this.activePlayer3) || (gameObject2.player == 4f && this.activePlayer4))) || this.NbPlayer == 0f)
+								if ((this.NbPlayer >= 1f && ((StarBase.player == 1f && this.activePlayer1) || (StarBase.player == 2f && this.activePlayer2) || (StarBase.player == 3f && this.activePlayer3) || (StarBase.player == 4f && this.activePlayer4))) || this.NbPlayer == 0f)
 								{
-									gameObject2.difX = gameObject2.viteX + (this.random.Next(30) - this.random.Next(30));
-									gameObject2.difY = gameObject2.viteY + (this.random.Next(30) - this.random.Next(30));
-									gameObject2.taille = 1 + this.random.Next(7);
-									gameObject2.Red = this.starfontRed + (this.random.Next(10) - this.random.Next(10));
-									gameObject2.Green = this.starfontGreen + (this.random.Next(10) - this.random.Next(10));
-									gameObject2.Blue = this.starfontBlue + (this.random.Next(10) - this.random.Next(10));
-									gameObject2.enjeu = false;
+									StarBase.difX = StarBase.viteX + (this.random.Next(30) - this.random.Next(30));
+									StarBase.difY = StarBase.viteY + (this.random.Next(30) - this.random.Next(30));
+									StarBase.taille = 1 + this.random.Next(7);
+									StarBase.Red = this.starfontRed + (this.random.Next(10) - this.random.Next(10));
+									StarBase.Green = this.starfontGreen + (this.random.Next(10) - this.random.Next(10));
+									StarBase.Blue = this.starfontBlue + (this.random.Next(10) - this.random.Next(10));
+									StarBase.enjeu = false;
 									if ((!this.Option && !this.HowTo && !this.Credit) || this.boujOption)
 									{
-										gameObject2.Alpha = 90 - this.random.Next(50);
+										StarBase.Alpha = 90 - this.random.Next(50);
 									}
-									gameObject2.temps = this.random.Next(40);
+									StarBase.temps = this.random.Next(40);
 								}
 								else
 								{
-									gameObject2.player = 1 + this.random.Next(4);
+									StarBase.player = 1 + this.random.Next(4);
 								}
 							}
 							else
 							{
-								gameObject2.temps -= 1f;
+								StarBase.temps -= 1f;
 							}
 						}
 						else
 						{
-							gameObject2.position.X = gameObject2.position.X + (gameObject2.difX - gameObject2.position.X) / 30f;
-							gameObject2.position.Y = gameObject2.position.Y + (gameObject2.difY - gameObject2.position.Y) / 30f;
+							StarBase.position.X = StarBase.position.X + (StarBase.difX - StarBase.position.X) / 30f;
+							StarBase.position.Y = StarBase.position.Y + (StarBase.difY - StarBase.position.Y) / 30f;
 						}
 					}
 					else if (this.NbStarFont < this.TotalStarFont)
 					{
 						if (this.NbPlayer >= 1f)
 						{
-							gameObject2.player = 1 + this.random.Next(4);
-							if (gameObject2.player == 1f && this.activePlayer1)
+							StarBase.player = 1 + this.random.Next(4);
+							if (StarBase.player == 1f && this.activePlayer1)
 							{
 								this.starfontRed = this.P1OptionRed;
 								this.starfontGreen = this.P1OptionGreen;
 								this.starfontBlue = this.P1OptionBlue;
 							}
-							else if (gameObject2.player == 2f && this.activePlayer2)
+							else if (StarBase.player == 2f && this.activePlayer2)
 							{
 								this.starfontRed = this.P2OptionRed;
 								this.starfontGreen = this.P2OptionGreen;
 								this.starfontBlue = this.P2OptionBlue;
 							}
-							else if (gameObject2.player == 3f && this.activePlayer3)
+							else if (StarBase.player == 3f && this.activePlayer3)
 							{
 								this.starfontRed = this.P3OptionRed;
 								this.starfontGreen = this.P3OptionGreen;
 								this.starfontBlue = this.P3OptionBlue;
 							}
-							else if (gameObject2.player == 4f && this.activePlayer4)
+							else if (StarBase.player == 4f && this.activePlayer4)
 							{
 								this.starfontRed = this.P4OptionRed;
 								this.starfontGreen = this.P4OptionGreen;
@@ -207,85 +207,85 @@ namespace Color_I{
 							this.starfontGreen = 0f;
 							this.starfontBlue = 240f;
 						}
-						if ((this.NbPlayer >= 1f && ((gameObject2.player == 1f && this.activePlayer1) || (gameObject2.player == 2f && this.activePlayer2) || (gameObject2.player == 3f && this.activePlayer3) || (gameObject2.player == 4f && this.activePlayer4))) || this.NbPlayer == 0f)
+						if ((this.NbPlayer >= 1f && ((StarBase.player == 1f && this.activePlayer1) || (StarBase.player == 2f && this.activePlayer2) || (StarBase.player == 3f && this.activePlayer3) || (StarBase.player == 4f && this.activePlayer4))) || this.NbPlayer == 0f)
 						{
 							if (!this.Perdu)
 							{
-								gameObject2.type = this.random.Next(2);
+								StarBase.type = this.random.Next(2);
 								if (this.totalStarD > this.totalStarG)
 								{
-									gameObject2.viteX = this.random.Next((int)this.barreG.position.X);
+									StarBase.viteX = this.random.Next((int)this.barreG.position.X);
 									this.totalStarG += 1f;
 								}
 								else
 								{
-									gameObject2.viteX = this.barreD.position.X + this.random.Next(this.graphics.PreferredBackBufferWidth - (int)this.barreD.position.X);
+									StarBase.viteX = this.barreD.position.X + this.random.Next(this.graphics.PreferredBackBufferWidth - (int)this.barreD.position.X);
 									this.totalStarD += 1f;
 								}
 								if (this.contactJoueur == 1f)
 								{
-									gameObject2.position.X = this.Joueur1.position.X;
-									gameObject2.position.Y = this.Joueur1.position.Y;
+									StarBase.position.X = this.Joueur1.position.X;
+									StarBase.position.Y = this.Joueur1.position.Y;
 								}
 								else if (this.contactJoueur == 2f)
 								{
-									gameObject2.position.X = this.Joueur2.position.X;
-									gameObject2.position.Y = this.Joueur2.position.Y;
+									StarBase.position.X = this.Joueur2.position.X;
+									StarBase.position.Y = this.Joueur2.position.Y;
 								}
 								else if (this.contactJoueur == 3f)
 								{
-									gameObject2.position.X = this.Joueur3.position.X;
-									gameObject2.position.Y = this.Joueur3.position.Y;
+									StarBase.position.X = this.Joueur3.position.X;
+									StarBase.position.Y = this.Joueur3.position.Y;
 								}
 								else if (this.contactJoueur == 4f)
 								{
-									gameObject2.position.X = this.Joueur4.position.X;
-									gameObject2.position.Y = this.Joueur4.position.Y;
+									StarBase.position.X = this.Joueur4.position.X;
+									StarBase.position.Y = this.Joueur4.position.Y;
 								}
 								else if (this.contactJoueur == 5f)
 								{
-									gameObject2.position = this.centre;
+									StarBase.position = this.centre;
 								}
 								else
 								{
-									gameObject2.position.X = this.graphics.PreferredBackBufferWidth / 2;
-									gameObject2.position.Y = this.graphics.PreferredBackBufferHeight / 2;
+									StarBase.position.X = this.graphics.PreferredBackBufferWidth / 2;
+									StarBase.position.Y = this.graphics.PreferredBackBufferHeight / 2;
 								}
 							}
 							else
 							{
-								gameObject2.position.X = this.graphics.PreferredBackBufferWidth / 2;
-								gameObject2.position.Y = this.graphics.PreferredBackBufferHeight / 2;
-								gameObject2.viteX = this.random.Next(this.graphics.PreferredBackBufferWidth);
+								StarBase.position.X = this.graphics.PreferredBackBufferWidth / 2;
+								StarBase.position.Y = this.graphics.PreferredBackBufferHeight / 2;
+								StarBase.viteX = this.random.Next(this.graphics.PreferredBackBufferWidth);
 							}
-							gameObject2.viteY = this.random.Next(this.graphics.PreferredBackBufferHeight);
-							gameObject2.difX = gameObject2.viteX + (this.random.Next(30) - this.random.Next(30));
-							gameObject2.difY = gameObject2.viteY + (this.random.Next(30) - this.random.Next(30));
-							gameObject2.vitesse = 5 + this.random.Next(5);
-							gameObject2.taille = 1 + this.random.Next(6);
-							gameObject2.scale = new Vector2(0.9f - gameObject2.taille / 10f);
-							gameObject2.Red = this.starfontRed + (this.random.Next(10) - this.random.Next(10));
-							gameObject2.Green = this.starfontGreen + (this.random.Next(10) - this.random.Next(10));
-							gameObject2.Blue = this.starfontBlue + (this.random.Next(10) - this.random.Next(10));
+							StarBase.viteY = this.random.Next(this.graphics.PreferredBackBufferHeight);
+							StarBase.difX = StarBase.viteX + (this.random.Next(30) - this.random.Next(30));
+							StarBase.difY = StarBase.viteY + (this.random.Next(30) - this.random.Next(30));
+							StarBase.vitesse = 5 + this.random.Next(5);
+							StarBase.taille = 1 + this.random.Next(6);
+							StarBase.scale = new Vector2(0.9f - StarBase.taille / 10f);
+							StarBase.Red = this.starfontRed + (this.random.Next(10) - this.random.Next(10));
+							StarBase.Green = this.starfontGreen + (this.random.Next(10) - this.random.Next(10));
+							StarBase.Blue = this.starfontBlue + (this.random.Next(10) - this.random.Next(10));
 							if (this.PauseActive && this.Option && this.changeOption != 2f && this.changeOption != 3f && this.changeOption != 4f)
 							{
-								gameObject2.Alpha = 30f;
+								StarBase.Alpha = 30f;
 							}
 							else
 							{
-								gameObject2.Alpha = 100 - this.random.Next(50);
+								StarBase.Alpha = 100 - this.random.Next(50);
 							}
-							gameObject2.enjeu = true;
-							gameObject2.alive = true;
+							StarBase.enjeu = true;
+							StarBase.alive = true;
 							this.NbStarFont += 1f;
 						}
 						else
 						{
-							gameObject2.player = 1 + this.random.Next(4);
+							StarBase.player = 1 + this.random.Next(4);
 						}
 					}
 				}
-				else if (gameObject2.alive)
+				else if (StarBase.alive)
 				{
 					if ((this.Option && this.changeOption != 2f && this.changeOption != 3f && this.changeOption != 4f) || this.HowTo || this.Credit || this.OptionJeu || this.Medaille)
 					{
@@ -302,51 +302,51 @@ namespace Color_I{
 					{
 						this.AlphaStar = 1f;
 					}
-					if (gameObject2.Alpha > 0f)
+					if (StarBase.Alpha > 0f)
 					{
-						gameObject2.Alpha -= 1f;
+						StarBase.Alpha -= 1f;
 					}
-					if (gameObject2.Alpha <= 0f)
+					if (StarBase.Alpha <= 0f)
 					{
 						this.NbStarFont -= 1f;
-						gameObject2.alive = false;
+						StarBase.alive = false;
 					}
 					else
 					{
-						gameObject2.position.X = gameObject2.position.X + (gameObject2.difX - gameObject2.position.X) / 20f;
-						gameObject2.position.Y = gameObject2.position.Y + (gameObject2.difY - gameObject2.position.Y) / 20f;
+						StarBase.position.X = StarBase.position.X + (StarBase.difX - StarBase.position.X) / 20f;
+						StarBase.position.Y = StarBase.position.Y + (StarBase.difY - StarBase.position.Y) / 20f;
 					}
 				}
 				else if (this.NbStarFont < this.TotalStarFont)
 				{
 					if (this.activePlayer1 || this.activePlayer2 || this.activePlayer3 || this.activePlayer4)
 					{
-						gameObject2.player = 1 + this.random.Next(4);
+						StarBase.player = 1 + this.random.Next(4);
 						if (this.Option)
 						{
 							this.starfontRed = this.OptionRed;
 							this.starfontGreen = this.OptionGreen;
 							this.starfontBlue = this.OptionBlue;
 						}
-						else if (gameObject2.player == 1f && this.activePlayer1)
+						else if (StarBase.player == 1f && this.activePlayer1)
 						{
 							this.starfontRed = this.P1OptionRed;
 							this.starfontGreen = this.P1OptionGreen;
 							this.starfontBlue = this.P1OptionBlue;
 						}
-						else if (gameObject2.player == 2f && this.activePlayer2)
+						else if (StarBase.player == 2f && this.activePlayer2)
 						{
 							this.starfontRed = this.P2OptionRed;
 							this.starfontGreen = this.P2OptionGreen;
 							this.starfontBlue = this.P2OptionBlue;
 						}
-						else if (gameObject2.player == 3f && this.activePlayer3)
+						else if (StarBase.player == 3f && this.activePlayer3)
 						{
 							this.starfontRed = this.P3OptionRed;
 							this.starfontGreen = this.P3OptionGreen;
 							this.starfontBlue = this.P3OptionBlue;
 						}
-						else if (gameObject2.player == 4f && this.activePlayer4)
+						else if (StarBase.player == 4f && this.activePlayer4)
 						{
 							this.starfontRed = this.P4OptionRed;
 							this.starfontGreen = this.P4OptionGreen;
@@ -359,25 +359,25 @@ namespace Color_I{
 						this.starfontGreen = 0f;
 						this.starfontBlue = 240f;
 					}
-					if ((gameObject2.player == 1f && this.activePlayer1) || (gameObject2.player == 2f && this.activePlayer2) || (gameObject2.player == 3f && this.activePlayer3) || (gameObject2.player == 4f && this.activePlayer4) || (!this.activePlayer1 && !this.activePlayer2 && !this.activePlayer3 && !this.activePlayer4))
+					if ((StarBase.player == 1f && this.activePlayer1) || (StarBase.player == 2f && this.activePlayer2) || (StarBase.player == 3f && this.activePlayer3) || (StarBase.player == 4f && this.activePlayer4) || (!this.activePlayer1 && !this.activePlayer2 && !this.activePlayer3 && !this.activePlayer4))
 					{
-						gameObject2.position.X = this.random.Next(this.graphics.PreferredBackBufferWidth);
-						gameObject2.position.Y = this.random.Next(this.graphics.PreferredBackBufferHeight);
-						gameObject2.difX = gameObject2.position.X + (this.random.Next(35) - this.random.Next(35));
-						gameObject2.difY = gameObject2.position.Y + (this.random.Next(35) - this.random.Next(35));
-						gameObject2.taille = 1 + this.random.Next(7);
-						gameObject2.Red = this.starfontRed + (this.random.Next(10) - this.random.Next(10));
-						gameObject2.Green = this.starfontGreen + (this.random.Next(10) - this.random.Next(10));
-						gameObject2.Blue = this.starfontBlue + (this.random.Next(10) - this.random.Next(10));
-						gameObject2.Alpha = 90 - this.random.Next(50);
-						gameObject2.scale = new Vector2(1f - gameObject2.taille / 10f);
-						gameObject2.visible = true;
+						StarBase.position.X = this.random.Next(this.graphics.PreferredBackBufferWidth);
+						StarBase.position.Y = this.random.Next(this.graphics.PreferredBackBufferHeight);
+						StarBase.difX = StarBase.position.X + (this.random.Next(35) - this.random.Next(35));
+						StarBase.difY = StarBase.position.Y + (this.random.Next(35) - this.random.Next(35));
+						StarBase.taille = 1 + this.random.Next(7);
+						StarBase.Red = this.starfontRed + (this.random.Next(10) - this.random.Next(10));
+						StarBase.Green = this.starfontGreen + (this.random.Next(10) - this.random.Next(10));
+						StarBase.Blue = this.starfontBlue + (this.random.Next(10) - this.random.Next(10));
+						StarBase.Alpha = 90 - this.random.Next(50);
+						StarBase.scale = new Vector2(1f - StarBase.taille / 10f);
+						StarBase.visible = true;
 						this.NbStarFont += 1f;
-						gameObject2.alive = true;
+						StarBase.alive = true;
 					}
 					else
 					{
-						gameObject2.player = 1 + this.random.Next(4);
+						StarBase.player = 1 + this.random.Next(4);
 					}
 				}
 			}
@@ -403,42 +403,42 @@ namespace Color_I{
 
 		public void Updatefont()
 		{
-			foreach (GameObject gameObject in this.multifont)
+			foreach (GameObject BgStar in this.multifont)
 			{
-				if (gameObject.alive)
+				if (BgStar.alive)
 				{
-					if (gameObject.Alpha < gameObject.vie)
+					if (BgStar.Alpha < BgStar.vie)
 					{
-						gameObject.Alpha += 0.0009999999f;
+						BgStar.Alpha += 0.0009999999f;
 					}
-					gameObject.position.X = gameObject.position.X + gameObject.viteX;
-					gameObject.position.Y = gameObject.position.Y + gameObject.viteY;
-					gameObject.scale.X = gameObject.scale.X - 0.01f;
-					gameObject.scale.Y = gameObject.scale.X;
-					if (gameObject.position.X >= this.graphics.PreferredBackBufferWidth || gameObject.position.X <= 0f || gameObject.position.Y >= this.graphics.PreferredBackBufferHeight || gameObject.position.Y <= 0f || gameObject.scale.X <= 0f)
+					BgStar.position.X = BgStar.position.X + BgStar.viteX;
+					BgStar.position.Y = BgStar.position.Y + BgStar.viteY;
+					BgStar.scale.X = BgStar.scale.X - 0.01f;
+					BgStar.scale.Y = BgStar.scale.X;
+					if (BgStar.position.X >= this.graphics.PreferredBackBufferWidth || BgStar.position.X <= 0f || BgStar.position.Y >= this.graphics.PreferredBackBufferHeight || BgStar.position.Y <= 0f || BgStar.scale.X <= 0f)
 					{
-						gameObject.alive = false;
+						BgStar.alive = false;
 					}
 				}
-				if (!gameObject.alive)
+				if (!BgStar.alive)
 				{
 					if (this.goPlay && !this.PauseActive && !this.Perdu && this.changeStyle != 1f)
 					{
-						gameObject.position = new Vector2(this.centre.X, this.centre.Y + 290f);
+						BgStar.position = new Vector2(this.centre.X, this.centre.Y + 290f);
 					}
 					else
 					{
-						gameObject.position = new Vector2(this.centre.X, this.centre.Y);
+						BgStar.position = new Vector2(this.centre.X, this.centre.Y);
 					}
-					gameObject.difX = this.random.Next(7);
-					gameObject.difY = this.random.Next(7);
-					gameObject.viteX = (this.random.Next(30) - this.random.Next(30)) / gameObject.difX;
-					gameObject.viteY = (this.random.Next(30) - this.random.Next(30)) / gameObject.difY;
-					gameObject.scale.X = 1 + this.random.Next(10) / 10;
-					gameObject.scale.Y = gameObject.scale.X;
-					gameObject.Alpha = 0f;
-					gameObject.vie = 0.03f + this.random.Next(10) / 100;
-					gameObject.alive = true;
+					BgStar.difX = this.random.Next(7);
+					BgStar.difY = this.random.Next(7);
+					BgStar.viteX = (this.random.Next(30) - this.random.Next(30)) / BgStar.difX;
+					BgStar.viteY = (this.random.Next(30) - this.random.Next(30)) / BgStar.difY;
+					BgStar.scale.X = 1 + this.random.Next(10) / 10;
+					BgStar.scale.Y = BgStar.scale.X;
+					BgStar.Alpha = 0f;
+					BgStar.vie = 0.03f + this.random.Next(10) / 100;
+					BgStar.alive = true;
 				}
 			}
 		}

@@ -7,106 +7,11 @@ namespace Color_I
 {
     public partial class Version_3 : Game
     {
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
         private bool stopWaves = false;
-
         private bool newCrea = false;
-
         private bool okScale = false;
-
-
         private bool okPause = false;
-
-
-
-
         private bool goExplo = false;
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
 
         public void UpdateEnemiSCanon()
         {
@@ -158,117 +63,117 @@ namespace Color_I
             {
                 this.timeSurvie -= 1f / this.okRalenti / this.SlowPause;
             }
-            foreach (GameObject gameObject in this.multienemi)
+            foreach (GameObject enemi in this.multienemi)
             {
-                if (!this.okPause && this.chronoLevel <= 0f && this.newCrea && !gameObject.alive)
+                if (!this.okPause && this.chronoLevel <= 0f && this.newCrea && !enemi.alive)
                 {
-                    gameObject.color = this.random.Next(4);
-                    if (gameObject.color == 0f)
+                    enemi.color = this.random.Next(4);
+                    if (enemi.color == 0f)
                     {
-                        gameObject.points = 1f;
-                        gameObject.mult = 0.5f;
-                        gameObject.couleur = new Color(0, 230, 20);
+                        enemi.points = 1f;
+                        enemi.mult = 0.5f;
+                        enemi.couleur = new Color(0, 230, 20);
                     }
-                    else if (gameObject.color == 1f)
+                    else if (enemi.color == 1f)
                     {
-                        gameObject.points = 2f;
-                        gameObject.mult = 1f;
-                        gameObject.couleur = new Color(255, 0, 0);
+                        enemi.points = 2f;
+                        enemi.mult = 1f;
+                        enemi.couleur = new Color(255, 0, 0);
                     }
-                    else if (gameObject.color == 2f)
+                    else if (enemi.color == 2f)
                     {
-                        gameObject.points = 3f;
-                        gameObject.mult = 1.5f;
-                        gameObject.couleur = new Color(0, 170, 255);
+                        enemi.points = 3f;
+                        enemi.mult = 1.5f;
+                        enemi.couleur = new Color(0, 170, 255);
                     }
-                    else if (gameObject.color == 3f)
+                    else if (enemi.color == 3f)
                     {
-                        gameObject.points = 4f;
-                        gameObject.mult = 2f;
-                        gameObject.couleur = new Color(255, 220, 0);
+                        enemi.points = 4f;
+                        enemi.mult = 2f;
+                        enemi.couleur = new Color(255, 220, 0);
                     }
-                    gameObject.canon = this.random.Next(4);
-                    if (gameObject.canon == 0f)
+                    enemi.canon = this.random.Next(4);
+                    if (enemi.canon == 0f)
                     {
-                        gameObject.position.X = this.barreG.position.X + 17.5f + this.random.Next((int)(this.EnemiD - 35f));
-                        gameObject.position.Y = 17.5f;
+                        enemi.position.X = this.barreG.position.X + 17.5f + this.random.Next((int)(this.EnemiD - 35f));
+                        enemi.position.Y = 17.5f;
                     }
-                    else if (gameObject.canon == 1f)
+                    else if (enemi.canon == 1f)
                     {
-                        gameObject.position.X = this.barreD.position.X - 17.5f;
-                        gameObject.position.Y = 17.5f + this.random.Next(this.graphics.PreferredBackBufferHeight - 35);
+                        enemi.position.X = this.barreD.position.X - 17.5f;
+                        enemi.position.Y = 17.5f + this.random.Next(this.graphics.PreferredBackBufferHeight - 35);
                     }
-                    else if (gameObject.canon == 2f)
+                    else if (enemi.canon == 2f)
                     {
-                        gameObject.position.X = this.barreG.position.X + 17.5f + this.random.Next((int)(this.EnemiD - 35f));
-                        gameObject.position.Y = this.graphics.PreferredBackBufferHeight - 17.5f;
+                        enemi.position.X = this.barreG.position.X + 17.5f + this.random.Next((int)(this.EnemiD - 35f));
+                        enemi.position.Y = this.graphics.PreferredBackBufferHeight - 17.5f;
                     }
-                    else if (gameObject.canon == 3f)
+                    else if (enemi.canon == 3f)
                     {
-                        gameObject.position.X = this.barreG.position.X + 17.5f;
-                        gameObject.position.Y = 17.5f + this.random.Next(this.graphics.PreferredBackBufferHeight - 35);
+                        enemi.position.X = this.barreG.position.X + 17.5f;
+                        enemi.position.Y = 17.5f + this.random.Next(this.graphics.PreferredBackBufferHeight - 35);
                     }
-                    gameObject.decal = 0.5f + gameObject.color / 8f;
-                    gameObject.velocity.X = this.CanonSocle.position.X - gameObject.position.X;
-                    gameObject.velocity.Y = this.CanonSocle.position.Y - gameObject.position.Y;
-                    gameObject.vitesse = 0f;
-                    gameObject.vie = 0f;
-                    gameObject.Alpha = 1f;
-                    gameObject.scale = new Vector2(1f, 1f);
-                    gameObject.taille = 1f;
-                    gameObject.frameX = (int)gameObject.color;
-                    gameObject.calcule = true;
-                    gameObject.type = -1f;
-                    gameObject.boujaleat = this.random.Next(2);
-                    gameObject.difX = gameObject.velocity.X;
-                    gameObject.difY = gameObject.velocity.Y;
-                    gameObject.number = this.NBenemi;
-                    gameObject.vortex = false;
-                    gameObject.malus = false;
-                    gameObject.bombe = false;
-                    gameObject.viteX = 1f;
-                    gameObject.stopX = false;
-                    gameObject.centreX = false;
-                    gameObject.death = 1f;
-                    gameObject.scaleChange = false;
-                    gameObject.scaleM = 1f;
-                    gameObject.effect = 1f;
-                    gameObject.touche = false;
-                    gameObject.miss = false;
-                    gameObject.visible = true;
-                    gameObject.enjeu = false;
-                    gameObject.explo = false;
-                    if (gameObject.color == 0f)
+                    enemi.decal = 0.5f + enemi.color / 8f;
+                    enemi.velocity.X = this.CanonSocle.position.X - enemi.position.X;
+                    enemi.velocity.Y = this.CanonSocle.position.Y - enemi.position.Y;
+                    enemi.vitesse = 0f;
+                    enemi.vie = 0f;
+                    enemi.Alpha = 1f;
+                    enemi.scale = new Vector2(1f, 1f);
+                    enemi.taille = 1f;
+                    enemi.frameX = (int)enemi.color;
+                    enemi.calcule = true;
+                    enemi.type = -1f;
+                    enemi.boujaleat = this.random.Next(2);
+                    enemi.difX = enemi.velocity.X;
+                    enemi.difY = enemi.velocity.Y;
+                    enemi.number = this.NBenemi;
+                    enemi.vortex = false;
+                    enemi.malus = false;
+                    enemi.bombe = false;
+                    enemi.viteX = 1f;
+                    enemi.stopX = false;
+                    enemi.centreX = false;
+                    enemi.death = 1f;
+                    enemi.scaleChange = false;
+                    enemi.scaleM = 1f;
+                    enemi.effect = 1f;
+                    enemi.touche = false;
+                    enemi.miss = false;
+                    enemi.visible = true;
+                    enemi.enjeu = false;
+                    enemi.explo = false;
+                    if (enemi.color == 0f)
                     {
                         this.soundBank.PlayCue("crea_2");
                     }
-                    else if (gameObject.color == 1f)
+                    else if (enemi.color == 1f)
                     {
                         this.soundBank.PlayCue("crea_3");
                     }
-                    else if (gameObject.color == 2f)
+                    else if (enemi.color == 2f)
                     {
                         this.soundBank.PlayCue("crea_1");
                     }
-                    else if (gameObject.color == 3f)
+                    else if (enemi.color == 3f)
                     {
                         this.soundBank.PlayCue("crea_4");
                     }
-                    gameObject.alive = true;
+                    enemi.alive = true;
                     this.timeSurvie = 70f - this.Waves;
                     this.newCrea = false;
                 }
-                if (gameObject.alive)
+                if (enemi.alive)
                 {
-                    if (!gameObject.touche)
+                    if (!enemi.touche)
                     {
                         if (this.okTire)
                         {
-                            foreach (GameObject gameObject2 in this.multiTire)
+                            foreach (GameObject singleTire in this.multiTire)
                             {
-                                if (gameObject2.alive && gameObject.position.X + 15f * gameObject.scale.X >= gameObject2.position.X && gameObject.position.X - 15f * gameObject.scale.X <= gameObject2.position.X + 8f && gameObject.position.Y + 15f * gameObject.scale.Y >= gameObject2.position.Y && gameObject.position.Y - 15f * gameObject.scale.Y <= gameObject2.position.Y + 14f)
+                                if (singleTire.alive && enemi.position.X + 15f * enemi.scale.X >= singleTire.position.X && enemi.position.X - 15f * enemi.scale.X <= singleTire.position.X + 8f && enemi.position.Y + 15f * enemi.scale.Y >= singleTire.position.Y && enemi.position.Y - 15f * enemi.scale.Y <= singleTire.position.Y + 14f)
                                 {
-                                    if (gameObject2.joueur == 1f)
+                                    if (singleTire.joueur == 1f)
                                     {
                                         this.P1SaveValide += 1f;
                                         this.P1SaveTouch += 1f;
@@ -280,7 +185,7 @@ namespace Color_I
                                         }
                                         this.contactJoueur = 1f;
                                     }
-                                    else if (gameObject2.joueur == 2f)
+                                    else if (singleTire.joueur == 2f)
                                     {
                                         this.P2SaveValide += 1f;
                                         this.P2SaveTouch += 1f;
@@ -292,7 +197,7 @@ namespace Color_I
                                         }
                                         this.contactJoueur = 2f;
                                     }
-                                    else if (gameObject2.joueur == 3f)
+                                    else if (singleTire.joueur == 3f)
                                     {
                                         this.P3SaveValide += 1f;
                                         this.P3SaveTouch += 1f;
@@ -304,7 +209,7 @@ namespace Color_I
                                         }
                                         this.contactJoueur = 3f;
                                     }
-                                    else if (gameObject2.joueur == 4f)
+                                    else if (singleTire.joueur == 4f)
                                     {
                                         this.P4SaveValide += 1f;
                                         this.P4SaveTouch += 1f;
@@ -316,11 +221,11 @@ namespace Color_I
                                         }
                                         this.contactJoueur = 4f;
                                     }
-                                    this.NBCouleur += gameObject.mult;
-                                    gameObject2.alive = false;
-                                    gameObject.explo = true;
-                                    gameObject.touche = true;
-                                    gameObject.contact = true;
+                                    this.NBCouleur += enemi.mult;
+                                    singleTire.alive = false;
+                                    enemi.explo = true;
+                                    enemi.touche = true;
+                                    enemi.contact = true;
                                 }
                             }
                         }
@@ -358,16 +263,16 @@ namespace Color_I
                             {
                                 this.P4SaveSuite = this.maxP4SaveSuite;
                             }
-                            this.NBCouleur += gameObject.mult;
+                            this.NBCouleur += enemi.mult;
                             this.contactJoueur = 5f;
-                            gameObject.explo = true;
-                            gameObject.contact = true;
-                            gameObject.bombe = true;
-                            gameObject.touche = true;
+                            enemi.explo = true;
+                            enemi.contact = true;
+                            enemi.bombe = true;
+                            enemi.touche = true;
                         }
-                        else if (this.Vortex.alive && this.Vortex.color == gameObject.color)
+                        else if (this.Vortex.alive && this.Vortex.color == enemi.color)
                         {
-                            if (gameObject.position.X >= this.centre.X - 30f && gameObject.position.X <= this.centre.X + 30f && gameObject.position.Y >= this.centre.Y - 30f && gameObject.position.Y <= this.centre.Y + 30f)
+                            if (enemi.position.X >= this.centre.X - 30f && enemi.position.X <= this.centre.X + 30f && enemi.position.Y >= this.centre.Y - 30f && enemi.position.Y <= this.centre.Y + 30f)
                             {
                                 this.P1SaveValide += 1f;
                                 this.P1SaveTouch += 1f;
@@ -401,15 +306,15 @@ namespace Color_I
                                 {
                                     this.P4SaveSuite = this.maxP4SaveSuite;
                                 }
-                                this.NBCouleur += gameObject.mult;
+                                this.NBCouleur += enemi.mult;
                                 this.contactJoueur = 5f;
-                                gameObject.contact = true;
-                                gameObject.explo = false;
-                                gameObject.touche = true;
+                                enemi.contact = true;
+                                enemi.explo = false;
+                                enemi.touche = true;
                             }
-                            gameObject.vortex = true;
+                            enemi.vortex = true;
                         }
-                        else if (!gameObject.vortex && gameObject.position.X + 15f * gameObject.scale.X >= this.CanonSocle.position.X - this.CanonSocle.sprite.Width / 2 * 0.6f && gameObject.position.X - 15f * gameObject.scale.X <= this.CanonSocle.position.X + this.CanonSocle.sprite.Width / 2 * 0.6f && gameObject.position.Y + 15f * gameObject.scale.Y >= this.CanonSocle.position.Y - this.CanonSocle.sprite.Height / 2 * 0.6f && gameObject.position.Y - 15f * gameObject.scale.Y <= this.CanonSocle.position.Y + this.CanonSocle.sprite.Height / 2 * 0.6f)
+                        else if (!enemi.vortex && enemi.position.X + 15f * enemi.scale.X >= this.CanonSocle.position.X - this.CanonSocle.sprite.Width / 2 * 0.6f && enemi.position.X - 15f * enemi.scale.X <= this.CanonSocle.position.X + this.CanonSocle.sprite.Width / 2 * 0.6f && enemi.position.Y + 15f * enemi.scale.Y >= this.CanonSocle.position.Y - this.CanonSocle.sprite.Height / 2 * 0.6f && enemi.position.Y - 15f * enemi.scale.Y <= this.CanonSocle.position.Y + this.CanonSocle.sprite.Height / 2 * 0.6f)
                         {
                             if (!this.okArmure)
                             {
@@ -417,20 +322,19 @@ namespace Color_I
                                 this.VibreLeft2 = 30f;
                                 this.VibreLeft3 = 30f;
                                 this.VibreLeft4 = 30f;
-                                GameObject canonVie = this.CanonVie;
-                                canonVie.frameY = canonVie.frameY + (int)gameObject.death;
+                                this.CanonVie.frameY += (int)enemi.death;
                             }
-                            gameObject.contact = false;
-                            gameObject.explo = true;
-                            gameObject.touche = true;
+                            enemi.contact = false;
+                            enemi.explo = true;
+                            enemi.touche = true;
                         }
-                        foreach (GameObject gameObject3 in this.multiBoulet)
+                        foreach (GameObject Boulet in this.multiBoulet)
                         {
-                            if (gameObject3.alive && !gameObject.vortex && gameObject.position.X + 15f * gameObject.scale.X >= gameObject3.position.X - 7.5f && gameObject.position.X - 15f * gameObject.scale.X <= gameObject3.position.X + 7.5f && gameObject.position.Y + 15f * gameObject.scale.Y >= gameObject3.position.Y - 7.5f && gameObject.position.Y - 15f * gameObject.scale.Y <= gameObject3.position.Y + 7.5f)
+                            if (Boulet.alive && !enemi.vortex && enemi.position.X + 15f * enemi.scale.X >= Boulet.position.X - 7.5f && enemi.position.X - 15f * enemi.scale.X <= Boulet.position.X + 7.5f && enemi.position.Y + 15f * enemi.scale.Y >= Boulet.position.Y - 7.5f && enemi.position.Y - 15f * enemi.scale.Y <= Boulet.position.Y + 7.5f)
                             {
-                                if (gameObject.color == gameObject3.color || gameObject3.color == 4f)
+                                if (enemi.color == Boulet.color || Boulet.color == 4f)
                                 {
-                                    if (gameObject3.joueur == 1f)
+                                    if (Boulet.joueur == 1f)
                                     {
                                         this.P1SaveValide += 1f;
                                         this.P1SaveTouch += 1f;
@@ -440,7 +344,7 @@ namespace Color_I
                                             this.P1SaveSuite = this.maxP1SaveSuite;
                                         }
                                     }
-                                    else if (gameObject3.joueur == 2f)
+                                    else if (Boulet.joueur == 2f)
                                     {
                                         this.P2SaveValide += 1f;
                                         this.P2SaveTouch += 1f;
@@ -450,7 +354,7 @@ namespace Color_I
                                             this.P2SaveSuite = this.maxP2SaveSuite;
                                         }
                                     }
-                                    else if (gameObject3.joueur == 3f)
+                                    else if (Boulet.joueur == 3f)
                                     {
                                         this.P3SaveValide += 1f;
                                         this.P3SaveTouch += 1f;
@@ -460,7 +364,7 @@ namespace Color_I
                                             this.P3SaveSuite = this.maxP3SaveSuite;
                                         }
                                     }
-                                    else if (gameObject3.joueur == 4f)
+                                    else if (Boulet.joueur == 4f)
                                     {
                                         this.P4SaveValide += 1f;
                                         this.P4SaveTouch += 1f;
@@ -470,13 +374,13 @@ namespace Color_I
                                             this.P4SaveSuite = this.maxP4SaveSuite;
                                         }
                                     }
-                                    this.NBCouleur += gameObject.mult;
-                                    gameObject.contact = true;
-                                    gameObject.touche = true;
+                                    this.NBCouleur += enemi.mult;
+                                    enemi.contact = true;
+                                    enemi.touche = true;
                                 }
                                 else
                                 {
-                                    if (gameObject3.joueur == 1f)
+                                    if (Boulet.joueur == 1f)
                                     {
                                         this.P1SaveTouch += 1f;
                                         this.P1SaveErreur += 1f;
@@ -486,7 +390,7 @@ namespace Color_I
                                             this.VibreLeft1 = 15f;
                                         }
                                     }
-                                    else if (gameObject3.joueur == 2f)
+                                    else if (Boulet.joueur == 2f)
                                     {
                                         this.P2SaveTouch += 1f;
                                         this.P2SaveErreur += 1f;
@@ -496,7 +400,7 @@ namespace Color_I
                                             this.VibreLeft2 = 15f;
                                         }
                                     }
-                                    else if (gameObject3.joueur == 3f)
+                                    else if (Boulet.joueur == 3f)
                                     {
                                         this.P3SaveTouch += 1f;
                                         this.P3SaveErreur += 1f;
@@ -506,7 +410,7 @@ namespace Color_I
                                             this.VibreLeft3 = 15f;
                                         }
                                     }
-                                    else if (gameObject3.joueur == 4f)
+                                    else if (Boulet.joueur == 4f)
                                     {
                                         this.P4SaveTouch += 1f;
                                         this.P4SaveErreur += 1f;
@@ -518,170 +422,170 @@ namespace Color_I
                                     }
                                     if (!this.okArmure)
                                     {
-                                        if (gameObject.color == 0f)
+                                        if (enemi.color == 0f)
                                         {
-                                            gameObject.vitesse -= 100f;
+                                            enemi.vitesse -= 100f;
                                         }
-                                        else if (gameObject.color == 1f)
+                                        else if (enemi.color == 1f)
                                         {
-                                            if (gameObject.taille >= 0.3f && gameObject.scale.X >= 0.3f)
+                                            if (enemi.taille >= 0.3f && enemi.scale.X >= 0.3f)
                                             {
-                                                gameObject.taille -= 0.2f;
+                                                enemi.taille -= 0.2f;
                                             }
                                         }
-                                        else if (gameObject.color == 2f)
+                                        else if (enemi.color == 2f)
                                         {
-                                            gameObject.vie = 50f;
+                                            enemi.vie = 50f;
                                         }
-                                        else if (gameObject.color == 3f)
+                                        else if (enemi.color == 3f)
                                         {
-                                            gameObject.vitesse += 50f;
+                                            enemi.vitesse += 50f;
                                         }
                                     }
-                                    gameObject.contact = false;
+                                    enemi.contact = false;
                                 }
-                                gameObject3.alive = false;
-                                gameObject.explo = true;
+                                Boulet.alive = false;
+                                enemi.explo = true;
                             }
                         }
-                        if (gameObject.vortex)
+                        if (enemi.vortex)
                         {
-                            gameObject.position.X = gameObject.position.X + (this.centre.X - gameObject.position.X) / gameObject.vitenemi * 7f / this.okRalenti / this.SlowPause;
-                            gameObject.position.Y = gameObject.position.Y + (this.centre.Y - gameObject.position.Y) / gameObject.vitenemi * 7f / this.okRalenti / this.SlowPause;
+                            enemi.position.X = enemi.position.X + (this.centre.X - enemi.position.X) / enemi.vitenemi * 7f / this.okRalenti / this.SlowPause;
+                            enemi.position.Y = enemi.position.Y + (this.centre.Y - enemi.position.Y) / enemi.vitenemi * 7f / this.okRalenti / this.SlowPause;
                             if (!this.Vortex.alive)
                             {
-                                gameObject.position = new Vector2(-20f, -20f);
-                                gameObject.alive = false;
+                                enemi.position = new Vector2(-20f, -20f);
+                                enemi.alive = false;
                             }
                         }
-                        if (gameObject.color == 0f)
+                        if (enemi.color == 0f)
                         {
-                            if (gameObject.vitesse < 0f)
+                            if (enemi.vitesse < 0f)
                             {
-                                if (gameObject.position.X > this.barreG.position.X + 17.5f && gameObject.position.X < this.barreD.position.X - 17.5f && gameObject.position.Y > 17.5f && gameObject.position.Y < this.graphics.PreferredBackBufferHeight - 17.5f)
+                                if (enemi.position.X > this.barreG.position.X + 17.5f && enemi.position.X < this.barreD.position.X - 17.5f && enemi.position.Y > 17.5f && enemi.position.Y < this.graphics.PreferredBackBufferHeight - 17.5f)
                                 {
-                                    gameObject.vitesse += 1f;
+                                    enemi.vitesse += 1f;
                                 }
                                 else
                                 {
-                                    gameObject.vitesse = 0f;
+                                    enemi.vitesse = 0f;
                                 }
                             }
                             else
                             {
-                                gameObject.vitesse = 0f;
+                                enemi.vitesse = 0f;
                             }
                         }
-                        if (gameObject.color == 3f)
+                        if (enemi.color == 3f)
                         {
-                            if (gameObject.vitesse > 0f)
+                            if (enemi.vitesse > 0f)
                             {
-                                gameObject.vitesse -= 1f;
+                                enemi.vitesse -= 1f;
                             }
                             else
                             {
-                                gameObject.vitesse = 0f;
+                                enemi.vitesse = 0f;
                             }
                         }
-                        gameObject.position.X = gameObject.position.X + gameObject.velocity.X * gameObject.decal * (1f + gameObject.vitesse / 20f) * gameObject.viteX * gameObject.decal * (0.75f + this.NbPlayer / 4f) / this.okRalenti / (550f * this.SlowPause);
-                        gameObject.position.Y = gameObject.position.Y + gameObject.velocity.Y * gameObject.decal * (1f + gameObject.vitesse / 20f) * gameObject.viteX * gameObject.decal * (0.75f + this.NbPlayer / 4f) / this.okRalenti / (550f * this.SlowPause);
-                        if (gameObject.vie <= 0f)
+                        enemi.position.X = enemi.position.X + enemi.velocity.X * enemi.decal * (1f + enemi.vitesse / 20f) * enemi.viteX * enemi.decal * (0.75f + this.NbPlayer / 4f) / this.okRalenti / (550f * this.SlowPause);
+                        enemi.position.Y = enemi.position.Y + enemi.velocity.Y * enemi.decal * (1f + enemi.vitesse / 20f) * enemi.viteX * enemi.decal * (0.75f + this.NbPlayer / 4f) / this.okRalenti / (550f * this.SlowPause);
+                        if (enemi.vie <= 0f)
                         {
-                            if (!gameObject.malus)
+                            if (!enemi.malus)
                             {
-                                if (gameObject.Alpha < 1f)
+                                if (enemi.Alpha < 1f)
                                 {
-                                    gameObject.Alpha += 0.05f;
+                                    enemi.Alpha += 0.05f;
                                 }
                             }
-                            else if (gameObject.Alpha < 0.3f)
+                            else if (enemi.Alpha < 0.3f)
                             {
-                                gameObject.Alpha += 0.05f;
+                                enemi.Alpha += 0.05f;
                             }
                         }
-                        else if (gameObject.Alpha > 0f)
+                        else if (enemi.Alpha > 0f)
                         {
-                            gameObject.Alpha -= 0.05f;
+                            enemi.Alpha -= 0.05f;
                         }
                         else
                         {
-                            gameObject.vie -= 1f;
+                            enemi.vie -= 1f;
                         }
                         if (!this.okScale)
                         {
-                            if (gameObject.scale.X > gameObject.taille * gameObject.scaleM)
+                            if (enemi.scale.X > enemi.taille * enemi.scaleM)
                             {
-                                gameObject.scale.X = gameObject.scale.X - 0.01f;
-                                gameObject.scale.Y = gameObject.scale.X;
+                                enemi.scale.X = enemi.scale.X - 0.01f;
+                                enemi.scale.Y = enemi.scale.X;
                             }
                         }
                         else
                         {
-                            gameObject.scale = new Vector2(2f * gameObject.scaleM, 2f * gameObject.scaleM);
+                            enemi.scale = new Vector2(2f * enemi.scaleM, 2f * enemi.scaleM);
                         }
-                        if (this.MalusAleat.alive && !gameObject.malus && gameObject.position.X + 15f * gameObject.scale.X >= this.MalusAleat.position.X - 50f && gameObject.position.X - 15f * gameObject.scale.X <= this.MalusAleat.position.X + 50f && gameObject.position.Y + 15f * gameObject.scale.Y >= this.MalusAleat.position.Y - 50f && gameObject.position.Y - 15f * gameObject.scale.Y <= this.MalusAleat.position.Y + 50f)
+                        if (this.MalusAleat.alive && !enemi.malus && enemi.position.X + 15f * enemi.scale.X >= this.MalusAleat.position.X - 50f && enemi.position.X - 15f * enemi.scale.X <= this.MalusAleat.position.X + 50f && enemi.position.Y + 15f * enemi.scale.Y >= this.MalusAleat.position.Y - 50f && enemi.position.Y - 15f * enemi.scale.Y <= this.MalusAleat.position.Y + 50f)
                         {
                             if (this.MalusAleat.color == 0f)
                             {
                                 this.MalusAleat.vie = this.random.Next(4);
-                                gameObject.color = this.MalusAleat.vie;
-                                if (gameObject.color == gameObject.frameX)
+                                enemi.color = this.MalusAleat.vie;
+                                if (enemi.color == enemi.frameX)
                                 {
                                     this.MalusAleat.vie = this.random.Next(4);
                                 }
                                 else
                                 {
-                                    if (gameObject.color == 0f)
+                                    if (enemi.color == 0f)
                                     {
-                                        gameObject.points = 1f;
-                                        gameObject.mult = 0.5f;
-                                        gameObject.couleur = new Color(0, 230, 20);
+                                        enemi.points = 1f;
+                                        enemi.mult = 0.5f;
+                                        enemi.couleur = new Color(0, 230, 20);
                                     }
-                                    else if (gameObject.color == 1f)
+                                    else if (enemi.color == 1f)
                                     {
-                                        gameObject.points = 2f;
-                                        gameObject.mult = 1f;
-                                        gameObject.couleur = new Color(255, 0, 0);
+                                        enemi.points = 2f;
+                                        enemi.mult = 1f;
+                                        enemi.couleur = new Color(255, 0, 0);
                                     }
-                                    else if (gameObject.color == 2f)
+                                    else if (enemi.color == 2f)
                                     {
-                                        gameObject.points = 3f;
-                                        gameObject.mult = 1.5f;
-                                        gameObject.couleur = new Color(0, 170, 255);
+                                        enemi.points = 3f;
+                                        enemi.mult = 1.5f;
+                                        enemi.couleur = new Color(0, 170, 255);
                                     }
-                                    else if (gameObject.color == 3f)
+                                    else if (enemi.color == 3f)
                                     {
-                                        gameObject.points = 4f;
-                                        gameObject.mult = 2f;
-                                        gameObject.couleur = new Color(255, 220, 0);
+                                        enemi.points = 4f;
+                                        enemi.mult = 2f;
+                                        enemi.couleur = new Color(255, 220, 0);
                                     }
-                                    gameObject.decal = 0.5f + gameObject.color / 8f;
-                                    gameObject.frameX = (int)gameObject.color;
-                                    gameObject.malus = true;
+                                    enemi.decal = 0.5f + enemi.color / 8f;
+                                    enemi.frameX = (int)enemi.color;
+                                    enemi.malus = true;
                                 }
                             }
                             else if (this.MalusAleat.color == 2f)
                             {
-                                gameObject.viteX = 2f;
-                                gameObject.malus = true;
+                                enemi.viteX = 2f;
+                                enemi.malus = true;
                             }
                             else if (this.MalusAleat.color == 3f)
                             {
-                                gameObject.scaleM = 0.5f;
-                                gameObject.malus = true;
+                                enemi.scaleM = 0.5f;
+                                enemi.malus = true;
                             }
                             else if (this.MalusAleat.color == 4f)
                             {
-                                gameObject.death = 2f;
-                                gameObject.malus = true;
+                                enemi.death = 2f;
+                                enemi.malus = true;
                             }
                             else if (this.MalusAleat.color == 5f)
                             {
-                                gameObject.Alpha = 0.25f;
-                                gameObject.malus = true;
+                                enemi.Alpha = 0.25f;
+                                enemi.malus = true;
                             }
                         }
-                        if (gameObject.death == 2f)
+                        if (enemi.death == 2f)
                         {
                             if (this.typeEnemis != 14f)
                             {
@@ -727,92 +631,92 @@ namespace Color_I
                         {
                             this.typeEnemis = 5f;
                         }
-                        if (gameObject.type != this.typeEnemis)
+                        if (enemi.type != this.typeEnemis)
                         {
                             if (this.typeEnemis == 0f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type1");
-                                gameObject.type = 0f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type1");
+                                enemi.type = 0f;
                             }
                             else if (this.typeEnemis == 1f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type2");
-                                gameObject.type = 1f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type2");
+                                enemi.type = 1f;
                             }
                             else if (this.typeEnemis == 2f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type3");
-                                gameObject.type = 2f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type3");
+                                enemi.type = 2f;
                             }
                             else if (this.typeEnemis == 3f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type4");
-                                gameObject.type = 3f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type4");
+                                enemi.type = 3f;
                             }
                             else if (this.typeEnemis == 4f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type5");
-                                gameObject.type = 4f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type5");
+                                enemi.type = 4f;
                             }
                             else if (this.typeEnemis == 5f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type6");
-                                gameObject.type = 5f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type6");
+                                enemi.type = 5f;
                             }
                             else if (this.typeEnemis == 6f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type7");
-                                gameObject.type = 6f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type7");
+                                enemi.type = 6f;
                             }
                             else if (this.typeEnemis == 7f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type8");
-                                gameObject.type = 7f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type8");
+                                enemi.type = 7f;
                             }
                             else if (this.typeEnemis == 8f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type9");
-                                gameObject.type = 8f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type9");
+                                enemi.type = 8f;
                             }
                             else if (this.typeEnemis == 9f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type10");
-                                gameObject.type = 9f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type10");
+                                enemi.type = 9f;
                             }
                             else if (this.typeEnemis == 10f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type11");
-                                gameObject.type = 10f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type11");
+                                enemi.type = 10f;
                             }
                             else if (this.typeEnemis == 11f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type12");
-                                gameObject.type = 11f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type12");
+                                enemi.type = 11f;
                             }
                             else if (this.typeEnemis == 12f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type13");
-                                gameObject.type = 12f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type13");
+                                enemi.type = 12f;
                             }
                             else if (this.typeEnemis == 13f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type14");
-                                gameObject.type = 13f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type14");
+                                enemi.type = 13f;
                             }
                             else if (this.typeEnemis == 14f)
                             {
-                                gameObject.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type15");
-                                gameObject.type = 14f;
+                                enemi.sprite = base.Content.Load<Texture2D>("Sprites\\Couleurs\\enemi_type15");
+                                enemi.type = 14f;
                             }
                         }
                     }
-                    else if (gameObject.calcule)
+                    else if (enemi.calcule)
                     {
-                        if (gameObject.contact)
+                        if (enemi.contact)
                         {
                             this.soundBank.PlayCue("touchgood");
-                            this.Multiplicateur += gameObject.mult * (1f + this.levelup / 4f) * this.multMult;
-                            this.maxpoints += gameObject.points * (1f + this.levelup / 4f) * (this.Multiplicateur + this.multBonus + this.BonusSuite + this.supBonus);
+                            this.Multiplicateur += enemi.mult * (1f + this.levelup / 4f) * this.multMult;
+                            this.maxpoints += enemi.points * (1f + this.levelup / 4f) * (this.Multiplicateur + this.multBonus + this.BonusSuite + this.supBonus);
                             this.totalscore.resus = true;
                             this.niveauJeu += 1f;
                             if (this.CanonVie.frameY > 0)
@@ -827,8 +731,8 @@ namespace Color_I
                             this.soundBank.PlayCue("touchbad");
                             if (this.okArmure)
                             {
-                                gameObject.score = 0f;
-                                gameObject.resus = true;
+                                enemi.score = 0f;
+                                enemi.resus = true;
                             }
                             else
                             {
@@ -843,23 +747,23 @@ namespace Color_I
                                 this.totalscore.resus = false;
                             }
                         }
-                        if (!gameObject.vortex)
+                        if (!enemi.vortex)
                         {
                             this.exploExplo += 1f;
                         }
                         if (this.okArmure)
                         {
-                            gameObject.couleur = new Color(230, 120, 255, 170);
+                            enemi.couleur = new Color(230, 120, 255, 170);
                         }
                         this.timeMulti = 30f;
                         this.totalscore.vie = 40f;
                         this.totalscore.Alpha = 0.5f;
                         this.totalscore.alive = true;
-                        this.Effectmini = gameObject.number;
+                        this.Effectmini = enemi.number;
                         this.Effectmax -= 1f;
-                        gameObject.calcule = false;
+                        enemi.calcule = false;
                     }
-                    else if (gameObject.explo)
+                    else if (enemi.explo)
                     {
                         if (this.exploType < this.exploType2 + 3f)
                         {
@@ -867,22 +771,22 @@ namespace Color_I
                         }
                         else
                         {
-                            this.exploX = gameObject.position.X;
-                            this.exploY = gameObject.position.Y;
-                            this.exploColor = gameObject.couleur;
+                            this.exploX = enemi.position.X;
+                            this.exploY = enemi.position.Y;
+                            this.exploColor = enemi.couleur;
                             this.goExplo = true;
                             this.exploType2 += 2f;
-                            gameObject.explo = false;
+                            enemi.explo = false;
                         }
                     }
                     else
                     {
-                        if (!gameObject.vortex)
+                        if (!enemi.vortex)
                         {
                             this.exploExplo -= 1f;
                         }
-                        gameObject.position = new Vector2(-20f, -20f);
-                        gameObject.alive = false;
+                        enemi.position = new Vector2(-20f, -20f);
+                        enemi.alive = false;
                     }
                 }
             }
