@@ -57,7 +57,7 @@ namespace Color.Tests
 
         // The bar goes under the lowest enemy still falling, so that a colour counts before the lives run out
         // (a bar left in the middle of the lane lets about one enemy in four reach it)
-        static bool FollowTheLowestEnemy(Version_3 game, VirtualPads pads)
+        static void FollowTheLowestEnemy(Version_3 game, VirtualPads pads)
         {
             GameObject lowest = null;
             foreach (GameObject enemy in game.Get<GameObject[]>("multienemi"))
@@ -65,7 +65,6 @@ namespace Color.Tests
                     lowest = enemy;
             float gap = lowest == null ? 0 : lowest.position.X - game.Get<GameObject>("Joueur1").position.X;
             pads.Run("stick 1 left " + (gap > 20 ? 1 : gap < -20 ? -1 : 0) + " 0");
-            return true;
         }
 
         static void StyleRunsItsOwnGame(int style)
@@ -75,8 +74,12 @@ namespace Color.Tests
                 var steps = ToMainMenu(game, pads);
                 steps.AddRange(StartGame(game, pads, 0, style));
                 steps.Add(PlayUntil(pads, "enemies reach the player and the colours count", () =>
-                    (style == 1 || FollowTheLowestEnemy(game, pads)) && game.Get<float>("P1SaveValide") + game.Get<float>("P1SaveErreur") > 0
-                    && (game.Get<float>("maxpoints") > 0 || game.Get<float>("nbVieP1") < 10 || game.Get<GameObject>("CanonVie").frameY > 0)));
+                {
+                    if (style != 1)
+                        FollowTheLowestEnemy(game, pads);
+                    return game.Get<float>("P1SaveValide") + game.Get<float>("P1SaveErreur") > 0
+                        && (game.Get<float>("maxpoints") > 0 || game.Get<float>("nbVieP1") < 10 || game.Get<GameObject>("CanonVie").frameY > 0);
+                }));
                 steps.Add(Do("a game of that style", () =>
                 {
                     Assert.Equal((float)style, game.Get<float>("changeStyle"));
