@@ -501,29 +501,29 @@ namespace Color_I
                                 P1SavePlay++;
                                 Boulet.joueur = 1;
                             }
-                            if (newBouletP2) 
+                            else if (newBouletP2) 
                             {   if (!okColor) { Boulet.frameX = (int)CannonColorP2; Boulet.color = CannonColorP2; }
                                 else { Boulet.frameX = 4; Boulet.color = 4f; }
                                 P2SavePlay++;
                                 Boulet.joueur = 2;
                             }
-                            if (newBouletP3) 
+                            else if (newBouletP3) 
                             {   if (!okColor) { Boulet.frameX = (int)CannonColorP3; Boulet.color = CannonColorP3; }
                                 else { Boulet.frameX = 4; Boulet.color = 4f; }
                                 P3SavePlay++;
                                 Boulet.joueur = 3;
                             }
-                            if (newBouletP4) 
+                            else if (newBouletP4) 
                             {   if (!okColor) { Boulet.frameX = (int)CannonColorP4; Boulet.color = CannonColorP4; }
                                 else { Boulet.frameX = 4; Boulet.color = 4f; }
                                 P4SavePlay++;
                                 Boulet.joueur = 4;
                             }
 
-                            if(newBouletP1) { Boulet.velocity.X = -(float)Math.Sin(CanonP1.rotation); Boulet.velocity.Y = (float)Math.Cos(CanonP1.rotation); }
-                            if(newBouletP2) { Boulet.velocity.X = -(float)Math.Sin(CanonP2.rotation); Boulet.velocity.Y = (float)Math.Cos(CanonP2.rotation); }
-                            if(newBouletP3) { Boulet.velocity.X = -(float)Math.Sin(CanonP3.rotation); Boulet.velocity.Y = (float)Math.Cos(CanonP3.rotation); }
-                            if(newBouletP4) { Boulet.velocity.X = -(float)Math.Sin(CanonP4.rotation); Boulet.velocity.Y = (float)Math.Cos(CanonP4.rotation); }
+                            if(Boulet.joueur == 1) { Boulet.velocity.X = -(float)Math.Sin(CanonP1.rotation); Boulet.velocity.Y = (float)Math.Cos(CanonP1.rotation); }
+                            if(Boulet.joueur == 2) { Boulet.velocity.X = -(float)Math.Sin(CanonP2.rotation); Boulet.velocity.Y = (float)Math.Cos(CanonP2.rotation); }
+                            if(Boulet.joueur == 3) { Boulet.velocity.X = -(float)Math.Sin(CanonP3.rotation); Boulet.velocity.Y = (float)Math.Cos(CanonP3.rotation); }
+                            if(Boulet.joueur == 4) { Boulet.velocity.X = -(float)Math.Sin(CanonP4.rotation); Boulet.velocity.Y = (float)Math.Cos(CanonP4.rotation); }
                             NBenemi++;
                             Effectmax++;
                             Boulet.touche = false;
@@ -531,10 +531,10 @@ namespace Color_I
                             Boulet.position = centre; Boulet.position += Boulet.velocity * 50;
                             soundBank.PlayCue("bombe");
                             Boulet.alive = true;
-                            newBouletP1 = false;
-                            newBouletP2 = false;
-                            newBouletP3 = false;
-                            newBouletP4 = false;
+                            if (Boulet.joueur == 1) newBouletP1 = false;
+                            if (Boulet.joueur == 2) newBouletP2 = false;
+                            if (Boulet.joueur == 3) newBouletP3 = false;
+                            if (Boulet.joueur == 4) newBouletP4 = false;
                         }
                     }
                 }

@@ -165,7 +165,7 @@ namespace Color_I
 
                         foreach (GameObject Boulet in multiBoulet)
                         {
-                            if (Boulet.alive)
+                            if (Boulet.alive && !enemi.touche)
                             {
                                 if (enemi.position.X + 15 * enemi.scale.X >= Boulet.position.X - 15 / 2f
                                     && enemi.position.X - 15 * enemi.scale.X <= Boulet.position.X + 15 / 2f

@@ -170,6 +170,7 @@ namespace Color_I
                 else if (OptionJeu && ChoixJoueur)
                 {
                     // Choix des joueurs: A sur sa manette pour jouer, B pour se retirer, Start pour continuer
+                    bool aucun = !MultiP1 && !MultiP2 && !MultiP3 && !MultiP4;
                     ChoixJoueurMulti(anciens[0], etats[0], Player1, ref MultiP1, ref NameJoueur1, namePlayer1, Connection1, ref boujImageP1, new Vector2(centre.X - 240, centre.Y - 170), baseImageP1);
                     ChoixJoueurMulti(anciens[1], etats[1], Player2, ref MultiP2, ref NameJoueur2, namePlayer2, Connection2, ref boujImageP2, new Vector2(centre.X + 240, centre.Y - 170), baseImageP2);
                     ChoixJoueurMulti(anciens[2], etats[2], Player3, ref MultiP3, ref NameJoueur3, namePlayer3, Connection3, ref boujImageP3, new Vector2(centre.X - 240, centre.Y + 170), baseImageP3);
@@ -182,7 +183,7 @@ namespace Color_I
                         AfficheOptionJeu();
                         MenuFont.visible = false;
                     }
-                    else if (Appui(ancien, etat, Buttons.B) && !MultiP1 && !MultiP2 && !MultiP3 && !MultiP4)
+                    else if (Appui(ancien, etat, Buttons.B) && aucun)
                         RetourMenu();
                 }
                 else if (OptionJeu && !ChoixJoueur)

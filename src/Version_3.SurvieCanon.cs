@@ -171,7 +171,7 @@ namespace Color_I
                         {
                             foreach (GameObject singleTire in this.multiTire)
                             {
-                                if (singleTire.alive && enemi.position.X + 15f * enemi.scale.X >= singleTire.position.X && enemi.position.X - 15f * enemi.scale.X <= singleTire.position.X + 8f && enemi.position.Y + 15f * enemi.scale.Y >= singleTire.position.Y && enemi.position.Y - 15f * enemi.scale.Y <= singleTire.position.Y + 14f)
+                                if (singleTire.alive && !enemi.touche && enemi.position.X + 15f * enemi.scale.X >= singleTire.position.X && enemi.position.X - 15f * enemi.scale.X <= singleTire.position.X + 8f && enemi.position.Y + 15f * enemi.scale.Y >= singleTire.position.Y && enemi.position.Y - 15f * enemi.scale.Y <= singleTire.position.Y + 14f)
                                 {
                                     if (singleTire.joueur == 1f)
                                     {
@@ -330,7 +330,7 @@ namespace Color_I
                         }
                         foreach (GameObject Boulet in this.multiBoulet)
                         {
-                            if (Boulet.alive && !enemi.vortex && enemi.position.X + 15f * enemi.scale.X >= Boulet.position.X - 7.5f && enemi.position.X - 15f * enemi.scale.X <= Boulet.position.X + 7.5f && enemi.position.Y + 15f * enemi.scale.Y >= Boulet.position.Y - 7.5f && enemi.position.Y - 15f * enemi.scale.Y <= Boulet.position.Y + 7.5f)
+                            if (Boulet.alive && !enemi.touche && !enemi.vortex && enemi.position.X + 15f * enemi.scale.X >= Boulet.position.X - 7.5f && enemi.position.X - 15f * enemi.scale.X <= Boulet.position.X + 7.5f && enemi.position.Y + 15f * enemi.scale.Y >= Boulet.position.Y - 7.5f && enemi.position.Y - 15f * enemi.scale.Y <= Boulet.position.Y + 7.5f)
                             {
                                 if (enemi.color == Boulet.color || Boulet.color == 4f)
                                 {

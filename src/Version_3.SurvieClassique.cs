@@ -479,7 +479,7 @@ namespace Color_I
                         {
                             foreach (GameObject tire in multiTire)
                             {
-                                if (tire.alive == true && enemi.position.X + 15 * enemi.scale.X >= tire.position.X 
+                                if (tire.alive == true && enemi.touche == false && enemi.position.X + 15 * enemi.scale.X >= tire.position.X 
                                     && enemi.position.X - 15*enemi.scale.X <= tire.position.X + 8 
                                     && enemi.position.Y + 15*enemi.scale.Y >= tire.position.Y 
                                     && enemi.position.Y - 15*enemi.scale.Y <= tire.position.Y + 14)

@@ -28,6 +28,10 @@ namespace Color.Tests
                 && game.Get<bool>("Principal") && game.Get<GameObject>("MenuFont").visible));
             steps.Add(Press(pads, 2, "A"));
             steps.Add(Until("the choice of players", () => game.Get<bool>("OptionJeu") && game.Get<bool>("ChoixJoueur") && game.Get<GameObject>("MenuFont").visible));
+            steps.Add(Press(pads, 2, "A"));
+            steps.Add(Press(pads, 2, "B"));
+            steps.Add(Do("player 2 left, still at the choice", () =>
+                Assert.Equal(new[] { false, true, true }, new[] { game.Get<bool>("MultiP2"), game.Get<bool>("OptionJeu"), game.Get<bool>("ChoixJoueur") })));
             steps.Add(Press(pads, 1, "A"));
             steps.Add(Press(pads, 2, "A"));
             steps.Add(Do("both take part", () =>
@@ -111,6 +115,40 @@ namespace Color.Tests
                             tireurs.Add(tire.joueur);
                     return tireurs.Count == 2;
                 }, 2));
+                return steps;
+            });
+        }
+
+        // Both players fire in the same frame in a canon game: a ball for each, from each one's canon
+        [Fact]
+        public void TwoPlayersFireTogether()
+        {
+            Play((game, pads) =>
+            {
+                var steps = TwoPlayerSettings(game, pads);
+                steps.Add(Press(pads, 2, "Right"));
+                steps.Add(Press(pads, 2, "Right"));
+                steps.Add(Press(pads, 2, "Up"));
+                steps.Add(Press(pads, 2, "A"));
+                steps.Add(Until("the countdown ends", () => game.Get<bool>("goPlay") && !game.Get<bool>("resetGame")
+                    && !game.Get<GameObject>("startFont").alive && !game.Get<GameObject>("vueLevel").alive));
+                steps.Add(Do("both fire", () =>
+                {
+                    Assert.Equal(1f, game.Get<float>("changeStyle"));
+                    pads.Run("press 1 A");
+                    pads.Run("press 2 A");
+                }));
+                steps.Add(Until("the balls are out", () => game.Get<float>("P1SavePlay") + game.Get<float>("P2SavePlay") > 0, 1));
+                steps.Add(Do("one ball each", () =>
+                {
+                    var balles = new List<float>();
+                    foreach (GameObject Boulet in game.Get<GameObject[]>("multiBoulet"))
+                        if (Boulet.alive)
+                            balles.Add(Boulet.joueur);
+                    balles.Sort();
+                    Assert.Equal(new[] { 1f, 2f }, balles);
+                    Assert.Equal(new[] { 1f, 1f }, new[] { game.Get<float>("P1SavePlay"), game.Get<float>("P2SavePlay") });
+                }));
                 return steps;
             });
         }

@@ -98,6 +98,81 @@ namespace Color.Tests
         [Fact]
         public void MemoireRuns() { StyleRunsItsOwnGame(2); }
 
+        // An enemy still coming, away from the canon or the bar
+        static GameObject EnemyInTheOpen(Version_3 game, int style)
+        {
+            foreach (GameObject enemi in game.Get<GameObject[]>("multienemi"))
+                if (enemi.alive && !enemi.touche && !enemi.vortex && enemi.position.Y > 40 && enemi.position.X > game.Get<GameObject>("barreG").position.X + 20
+                    && enemi.position.X < game.Get<GameObject>("barreD").position.X - 20 && (style == 1 ? Vector2.Distance(enemi.position, game.Get<Vector2>("centre")) > 100
+                    : enemi.position.Y < game.Get<GameObject>("Joueur1").position.Y - 100))
+                    return enemi;
+            return null;
+        }
+
+        // Shots of player 2 (none in a solo game) at a place: tires of the shooting bonus, or canon balls
+        static List<GameObject> Shots(Version_3 game, int count, bool tires, GameObject enemi, Vector2 place)
+        {
+            game.Get<GameObject>("BonusAleat").alive = false;
+            var tirs = new List<GameObject>();
+            foreach (GameObject tir in game.Get<GameObject[]>(tires ? "multiTire" : "multiBoulet"))
+                if (!tir.alive && tirs.Count < count)
+                {
+                    tir.alive = true;
+                    tir.joueur = 2;
+                    tir.color = enemi.color;
+                    tir.velocity = Vector2.Zero;
+                    tir.position = place;
+                    tirs.Add(tir);
+                }
+            return tirs;
+        }
+
+        // Two shots on one enemy in the same frame count one hit and take one shot; an enemy that reaches the canon
+        // takes no ball that is on it then
+        [Theory]
+        [InlineData(1, 0, true)]
+        [InlineData(1, 1, true)]
+        [InlineData(0, 1, false)]
+        [InlineData(1, 1, false)]
+        public void AHitCountsOnce(int mode, int style, bool tires)
+        {
+            Play((game, pads) =>
+            {
+                GameObject cible = null;
+                List<GameObject> tirs = null;
+                var steps = ToMainMenu(game, pads);
+                steps.AddRange(StartGame(game, pads, mode, style));
+                steps.Add(Until("an enemy in the open", () => (cible = EnemyInTheOpen(game, style)) != null));
+                steps.Add(Do("two shots on it", () =>
+                {
+                    game.Set("okTire", tires);
+                    tirs = Shots(game, 2, tires, cible, cible.position - new Vector2(4, 7));
+                }));
+                steps.Add(Until("it is hit", () => cible.touche, 1));
+                steps.Add(Do("once, with one shot", () =>
+                {
+                    Assert.Equal(new[] { 1f, 1f }, new[] { game.Get<float>("P2SaveValide"), game.Get<float>("P2SaveTouch") });
+                    Assert.Single(tirs, tir => tir.alive);
+                }));
+                if (!tires)
+                {
+                    steps.Add(Until("another enemy", () => (cible = EnemyInTheOpen(game, style)) != null));
+                    steps.Add(Do("on the canon, with a ball there", () =>
+                    {
+                        cible.position = game.Get<Vector2>("centre");
+                        tirs = Shots(game, 1, tires, cible, cible.position);
+                    }));
+                    steps.Add(Until("the canon is hit", () => cible.touche, 1));
+                    steps.Add(Do("the ball neither counted nor taken", () =>
+                    {
+                        Assert.Equal(1f, game.Get<float>("P2SaveValide"));
+                        Assert.True(tirs[0].alive);
+                    }));
+                }
+                return steps;
+            });
+        }
+
         [Fact]
         public void BInTheGameSettingsGoesBackToTheMainMenu()
         {
