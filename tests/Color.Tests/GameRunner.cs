@@ -131,6 +131,13 @@ namespace Color.Tests
             };
         }
 
+        // The game's countdown and level banner are over: the game is played
+        public static Step CountdownEnds(Version_3 game)
+        {
+            return Until("the countdown ends", () => game.Get<bool>("goPlay") && !game.Get<bool>("resetGame")
+                && !game.Get<GameObject>("startFont").alive && !game.Get<GameObject>("vueLevel").alive);
+        }
+
         public static Step Frames(int count)
         {
             int left = count;

@@ -52,8 +52,7 @@ namespace Color.Tests
             {
                 var steps = TwoPlayerSettings(game, pads);
                 steps.Add(Press(pads, 2, "A"));
-                steps.Add(Until("the countdown ends", () => game.Get<bool>("goPlay") && !game.Get<bool>("resetGame")
-                    && !game.Get<GameObject>("startFont").alive && !game.Get<GameObject>("vueLevel").alive));
+                steps.Add(CountdownEnds(game));
                 steps.Add(Do("a two-player game", () =>
                 {
                     Assert.Equal(2f, game.Get<float>("NbPlayer"));
@@ -130,8 +129,7 @@ namespace Color.Tests
                 steps.Add(Press(pads, 2, "Right"));
                 steps.Add(Press(pads, 2, "Up"));
                 steps.Add(Press(pads, 2, "A"));
-                steps.Add(Until("the countdown ends", () => game.Get<bool>("goPlay") && !game.Get<bool>("resetGame")
-                    && !game.Get<GameObject>("startFont").alive && !game.Get<GameObject>("vueLevel").alive));
+                steps.Add(CountdownEnds(game));
                 steps.Add(Do("both fire", () =>
                 {
                     Assert.Equal(1f, game.Get<float>("changeStyle"));

@@ -35,8 +35,7 @@ namespace Color.Tests
                 Assert.Equal(0.4f, game.Get<GameObject>("optionjeuMode").Alpha);
             }));
             steps.Add(Press(pads, 1, "A"));
-            steps.Add(Until("the countdown ends", () => game.Get<bool>("goPlay") && !game.Get<bool>("resetGame")
-                && !game.Get<GameObject>("startFont").alive && !game.Get<GameObject>("vueLevel").alive));
+            steps.Add(CountdownEnds(game));
             return steps;
         }
 
