@@ -66,6 +66,24 @@ namespace Color.Tests
             pads.Run("stick 1 left " + (gap > 20 ? 1 : gap < -20 ? -1 : 0) + " 0");
         }
 
+        // The canon turns toward the nearest enemy still coming, so that a ball meets one before it reaches the canon
+        // (a ball that is on the canon when an enemy reaches it does not count)
+        static void AimAtTheNearestEnemy(Version_3 game, VirtualPads pads)
+        {
+            Vector2 centre = game.Get<GameObject>("CanonSocle").position;
+            GameObject nearest = null;
+            foreach (GameObject enemy in game.Get<GameObject[]>("multienemi"))
+                if (enemy.alive && !enemy.touche && (nearest == null || Vector2.Distance(enemy.position, centre) < Vector2.Distance(nearest.position, centre)))
+                    nearest = enemy;
+            float gap = 0;
+            if (nearest != null)
+            {
+                Vector2 d = nearest.position - centre;
+                gap = MathHelper.WrapAngle((float)System.Math.Atan2(-d.X, d.Y) - game.Get<GameObject>("CanonP1").rotation);
+            }
+            pads.Run("stick 1 left " + (gap > 0.1f ? 1 : gap < -0.1f ? -1 : 0) + " 0");
+        }
+
         static void StyleRunsItsOwnGame(int style)
         {
             Play((game, pads) =>
@@ -76,6 +94,8 @@ namespace Color.Tests
                 {
                     if (style != 1)
                         FollowTheLowestEnemy(game, pads);
+                    else
+                        AimAtTheNearestEnemy(game, pads);
                     return game.Get<float>("P1SaveValide") + game.Get<float>("P1SaveErreur") > 0
                         && (game.Get<float>("maxpoints") > 0 || game.Get<float>("nbVieP1") < 10 || game.Get<GameObject>("CanonVie").frameY > 0);
                 }));
