@@ -70,7 +70,7 @@ namespace Color.Tests
         // (a ball that is on the canon when an enemy reaches it does not count)
         static void AimAtTheNearestEnemy(Version_3 game, VirtualPads pads)
         {
-            Vector2 centre = game.Get<GameObject>("CanonSocle").position;
+            Vector2 centre = game.Get<Vector2>("centre");
             GameObject nearest = null;
             foreach (GameObject enemy in game.Get<GameObject[]>("multienemi"))
                 if (enemy.alive && !enemy.touche && (nearest == null || Vector2.Distance(enemy.position, centre) < Vector2.Distance(nearest.position, centre)))
